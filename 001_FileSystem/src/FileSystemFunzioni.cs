@@ -116,7 +116,9 @@ namespace FileSystem {
         #region FUNZIONI PRIVATE
         private static void _DirectoryRegolaAccessoApplica(string FullPathName, FileSystemRights Rights) {
             DirectoryInfo _Oggetto = new DirectoryInfo(FullPathName);
-            DirectorySecurity _Security = _Oggetto.GetAccessControl();
+            DirectorySecurity _Security;
+            // Sotto Mono (Linux) le ACL di Windows non esistono: restano i permessi del file system
+            try { _Security = _Oggetto.GetAccessControl(); } catch (PlatformNotSupportedException) { return; }
             // The WorldSid is built with a null domain and translated to its account name, so the
             // rule goes to the local "Everyone" group whatever that group is called in the system
             // language.
@@ -133,7 +135,8 @@ namespace FileSystem {
 
         private static void _FileRegolaAccessoApplica(string FullPathFileName, FileSystemRights Rights) {
             FileInfo _Oggetto = new FileInfo(FullPathFileName);
-            FileSecurity _Security = _Oggetto.GetAccessControl();
+            FileSecurity _Security;
+            try { _Security = _Oggetto.GetAccessControl(); } catch (PlatformNotSupportedException) { return; }
             SecurityIdentifier _SecurityId = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
             NTAccount _NTAccount = (NTAccount)_SecurityId.Translate(typeof(NTAccount));
             FileSystemAccessRule _Rule = new FileSystemAccessRule(_NTAccount, Rights, AccessControlType.Allow);

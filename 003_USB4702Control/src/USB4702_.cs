@@ -293,7 +293,6 @@ namespace USB4702Control
             try
             {
 
-                BDaqDevice device = null;
                 Configurazione.DeviceName = "USB-4702,BID#" + ID_Device.ToString(); ;
                 ErrorCode err = BDaqDevice.Open(Configurazione.DeviceName, AccessMode.ModeWrite, out device);
 
@@ -1327,7 +1326,7 @@ namespace USB4702Control
                   } 
                 // RootDirectory.FullName already ends with a separator (for example "E:\"), so the
                 // file name is appended directly: "E:\" + "cfg" + ".xml" gives "E:\cfg.xml".
-                return rootDirInfo.FullName + XML_name + ".xml";
+                return Path.Combine(rootDirInfo.FullName, XML_name + ".xml");
             }
             catch (Exception) { return string.Empty; }
         }
@@ -1601,7 +1600,7 @@ namespace USB4702Control
             {
                 try
                 {
-                    if (drive.VolumeLabel == VolumeLabelOfDriver)
+                    if (drive.VolumeLabel == VolumeLabelOfDriver || Path.GetFileName(drive.Name.TrimEnd('/')) == VolumeLabelOfDriver)
                     {
                         driveTrovato = drive;
                         break;

@@ -479,7 +479,7 @@ namespace USB4702ControlLibrary
             double[] data = new double[8];
             // Reads channels 0..7 in one call into an 8-element buffer. The buffer size must stay
             // at least 8, or the copy loop below overruns.
-            DaqAi.Read(0, 7, data);
+            DaqAi.Read(0, 8, data);
             for (byte i = 0; i < 8; i++)
                 ANALOGICHE.Raw[i] = data[i];
             PrintAnalogiche();
@@ -499,7 +499,7 @@ namespace USB4702ControlLibrary
         {
             // In single-ended mode each of the 8 raw readings maps one-to-one to its channel
             // config, average buffer and label.
-            if (TipoIngresso == AiSignalType.Single_Ended)
+            if (TipoIngresso == AiSignalType.SingleEnded)
             {
                 for (byte i = 0; i < 8; i++)
                 {
@@ -654,13 +654,13 @@ namespace USB4702ControlLibrary
         private void GET_CFG_ValueRange()
         {
             int count = 0;
-            DaqAi.Property.Get(PropertyId.ValueRangeCount, out count);
+            DaqAi.Property.Get(PropertyId.CFG_FeatureChannelNumberMax, out count);
             // The property value is increased by one before it is used as the array length for
             // both the read and the loop.
             count++;
             int[] Range = new int[count];
 
-            DaqAi.Property.Get(PropertyId.FeaturesValueRange, count, Range);
+            DaqAi.Property.Get(PropertyId.CFG_VrgTypeOfChannels, count, Range);
             for (int i = 0; i < count; i++)
             {
                 // The loop runs over the device count plus one and indexes the 8 Analogiche
@@ -676,7 +676,7 @@ namespace USB4702ControlLibrary
         {
             ErrorCode err = ErrorCode.Success;
             int count;
-            err = DaqAi.Property.Get(PropertyId.ValueRangeCount, out count);
+            err = DaqAi.Property.Get(PropertyId.CFG_FeatureChannelNumberMax, out count);
             count++;
             int[] Range = new int[count];
             // This refreshes TipoIngresso from the device, so the differential check below uses
@@ -696,7 +696,7 @@ namespace USB4702ControlLibrary
                 if (TipoIngresso == AiSignalType.Differential) Range[i] = (int)Configurazione.Analogiche[i].FSIngresso;
                 else Range[i] = 1; //Se Single Ended di default la scelta è +-5Volt Quindi Inserisce il terzo Valore
             }
-            err = DaqAi.Property.Set(PropertyId.FeaturesValueRange, count, Range);
+            err = DaqAi.Property.Set(PropertyId.CFG_VrgTypeOfChannels, count, Range);
 
         }
         private void RESET_CFG_ValueRange()
@@ -710,7 +710,7 @@ namespace USB4702ControlLibrary
                 Range[i] = 1;
             }
 
-            err = DaqAi.Property.Set(PropertyId.FeaturesValueRange, Range.Length, Range);
+            err = DaqAi.Property.Set(PropertyId.CFG_VrgTypeOfChannels, Range.Length, Range);
             if (err != ErrorCode.Success)
             {
                 System.Windows.Forms.MessageBox.Show("Reset CFGValueRange non riuscito");
@@ -731,9 +731,9 @@ namespace USB4702ControlLibrary
                 // One entry per channel. The device takes the whole array, so all 8 channels
                 // change together.
                 if (diff) data[i] = (int)AiSignalType.Differential;
-                else data[i] = (int)AiSignalType.Single_Ended;
+                else data[i] = (int)AiSignalType.SingleEnded;
             }
-            ErrorCode err = DaqAi.Property.Set(PropertyId.FeaturesTypeOfChannels, data.Length, data);
+            ErrorCode err = DaqAi.Property.Set(PropertyId.CFG_ConnectionTypeOfChannels, data.Length, data);
             if (err == ErrorCode.Success)
             {
                 Read_CFG_ConnectionTypeOfChannels();
@@ -752,17 +752,17 @@ namespace USB4702ControlLibrary
         {
             PollingEnable = false;
                 if (Configurazione.Analogiche[0].Differenziale) TipoIngresso = AiSignalType.Differential;
-                else TipoIngresso = AiSignalType.Single_Ended;
+                else TipoIngresso = AiSignalType.SingleEnded;
                 int[] data = new int[8];
                 for (int i = 0; i < data.Length; i++)
                 {
                     if (TipoIngresso == AiSignalType.Differential) data[i] = (int)AiSignalType.Differential;
-                    else data[i] = (int)AiSignalType.Single_Ended;
+                    else data[i] = (int)AiSignalType.SingleEnded;
                 }
                 // Ranges are reset before the channel type changes when switching to single-ended.
                 // The new ranges are applied only after the type is written successfully.
-                if (TipoIngresso == AiSignalType.Single_Ended) RESET_CFG_ValueRange();
-                ErrorCode err = DaqAi.Property.Set(PropertyId.FeaturesTypeOfChannels, data.Length, data);
+                if (TipoIngresso == AiSignalType.SingleEnded) RESET_CFG_ValueRange();
+                ErrorCode err = DaqAi.Property.Set(PropertyId.CFG_ConnectionTypeOfChannels, data.Length, data);
                 
                 if (err == ErrorCode.Success)
                 {
@@ -784,7 +784,7 @@ namespace USB4702ControlLibrary
         private AiSignalType Read_CFG_ConnectionTypeOfChannels()
         {
             int _TipoIngresso = 0;
-            DaqAi.Property.Get(PropertyId.FeaturesTypeOfChannels, out _TipoIngresso);
+            DaqAi.Property.Get(PropertyId.CFG_ConnectionTypeOfChannels, out _TipoIngresso);
             // The board reports 1 for differential and 0 for single-ended. In differential mode
             // the odd-channel labels are hidden, because PrintAnalogiche only fills the even ones.
             // Any other value leaves both the mode and the labels unchanged.
@@ -806,7 +806,7 @@ namespace USB4702ControlLibrary
             }
             if (_TipoIngresso == 0)
             {
-                TipoIngresso = AiSignalType.Single_Ended;
+                TipoIngresso = AiSignalType.SingleEnded;
                 Label_TensioniValori[1].Visible  = true;
                 Label_TensioniValori[3].Visible  = true;
                 Label_TensioniValori[5].Visible  = true;
@@ -828,7 +828,7 @@ namespace USB4702ControlLibrary
                 {
                     Configurazione.Analogiche[i].Differenziale = true;
                 }
-                if (TipoIngresso == AiSignalType.Single_Ended)
+                if (TipoIngresso == AiSignalType.SingleEnded)
                 {
                     Configurazione.Analogiche[i].Differenziale = false;
                 }
@@ -1247,10 +1247,8 @@ namespace USB4702ControlLibrary
             try
             {
                 DirectoryInfo Drive = GetRootDirectoryOfDriver(PenDriveName);
-                // The volume root path already ends in a separator, so FileName is appended
-                // without one. The full path is kept so the no-argument load and save overloads
-                // reuse it.
-                PercorsoConfig = Drive.FullName + FileName;
+                // The full path is kept so the no-argument load and save overloads reuse it.
+                PercorsoConfig = Path.Combine(Drive.FullName, FileName);
                 caricaConfig(PercorsoConfig);
                 return true;
             }
@@ -1285,7 +1283,7 @@ namespace USB4702ControlLibrary
             try
             {
                 DirectoryInfo Drive = GetRootDirectoryOfDriver(PenDriveName);
-                String NomeArchivio = Drive.FullName + FileName;
+                String NomeArchivio = Path.Combine(Drive.FullName, FileName);
                 //Carica Le Variabili di configurazione da Designer...Necessario per salvataggio su unità USB
                 CaricaConfigDaDesigner();
                 // The calibration date is stored in the current culture's short date format, so
@@ -1402,7 +1400,7 @@ namespace USB4702ControlLibrary
             {
                 try
                 {
-                    if (_drive.VolumeLabel == VolumeLabelOfDriver)
+                    if (_drive.VolumeLabel == VolumeLabelOfDriver || Path.GetFileName(_drive.Name.TrimEnd('/')) == VolumeLabelOfDriver)
                     {
                         Drive = _drive;
                         break;

@@ -1,0 +1,33 @@
+#!/usr/bin/env bash
+# ./build.sh test : compila tutto ed esegue i test
+# ./build.sh run  : compila, avvia gli stand-in di stubs/ e avvia MC608.exe (sotto Xvfb se manca DISPLAY)
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+export MONO_IOMAP=all
+XUNIT=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+
+build() {
+    dotnet build MC608.sln -c Release -v q -nologo
+}
+
+case "${1:-}" in
+    test)
+        build
+        rc=0
+        xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none | tee /tmp/mc608-test.log || rc=$?
+        # riga finale "N passed, N failed" dal riepilogo di xunit
+        sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/mc608-test.log |
+            awk '{ printf "tests: %d passed, %d failed, %d skipped\n", $1-$2-$3-$4, $2+$3, $4 }'
+        exit $rc
+        ;;
+    run)
+        build
+        [ -f stubs/avvia.sh ] && source stubs/avvia.sh
+        cd 002_MC608/bin/Release
+        if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono MC608.exe; else exec mono MC608.exe; fi
+        ;;
+    *)
+        echo "uso: ./build.sh test | ./build.sh run" >&2; exit 2
+        ;;
+esac
