@@ -1050,12 +1050,10 @@ namespace USB4702ControlLibrary
             //
             GET_CFG_ValueRange();
 
-            // The window is shown modelessly. The read-back on the next line runs immediately,
-            // before the user edits anything, so it picks up the shared Configurazione passed by
-            // ref rather than edits made after the window closes.
+            // The window is modal, so the read-back on the next line picks up the user's edits.
             ConfiguraAnalogiche finestraCfg = new ConfiguraAnalogiche(ref Configurazione, this);
             
-            finestraCfg.Show();
+            finestraCfg.ShowDialog();
             AnalogicheColl = finestraCfg.ConfigUSB4702.Analogiche; //Legge la Configurazione
             
             IN0_name=Configurazione.IN0_Name; 

@@ -18,6 +18,7 @@ namespace USB4702Example
             finestra.Shown += (s, e) =>
             {
                 scheda.OpenDevice("USB-4702,BID#0");
+                scheda.ModalitàTaratura(true);      // mostra i pulsanti di configurazione, carica e salva
                 if (args.Length == 2) { scheda.CaricaImpostazioniDaPenDrive(args[0], args[1]); }
             };
             finestra.FormClosing += (s, e) => scheda.Close();
