@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PropLib;
 using MC608.DataBase.EFV_ReportDataSetTableAdapters;
 using MC608.DataBase.MC608_ReportDataSetTableAdapters;
 using Esito = MC608.VERIFICATOR.RisultatiTest.Esito;

@@ -7,20 +7,13 @@ using System.Resources;
 using System.Reflection;
 using System.Security;
 
-using FTD2XX_NET;
-using ScannerBarcode;
-using RS232;
-using Led;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Drawing2D;
-using MSWinCmn;
 using System.Management.Instrumentation;
 using System.Globalization;
 
 using NPlot;
-using VisualPlottables;
 
-using Microsoft.Reporting.WinForms;
 using System.Data.SqlClient;
 
 using USB4702Control;

@@ -1,13 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MC608.MODBUS;
 using USB4702Control;
 using NPlot;
-using MC608.Common;
-using Microsoft.Reporting.WinForms;
 using MC608.VERIFICATOR;
-using MC608.MESSAGE;
 
 
 namespace MC608

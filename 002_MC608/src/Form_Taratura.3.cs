@@ -5,11 +5,7 @@ using System.Xml.Serialization;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Threading;
-using AdvancedDataGridView;
 using System.Data.SqlClient;
-using TD2300_CONTROL;
-using USB4702_CONTROL;
-using SOLREZO_Link;
 using System.Globalization;
 
 

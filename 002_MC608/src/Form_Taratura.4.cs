@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
-using DAQ;
 using TH.WinComponents;
 
 namespace MC608

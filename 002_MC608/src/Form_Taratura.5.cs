@@ -3,14 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using Led;
 using System.Text;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Globalization;
 using Automation.BDaq;
 using NPlot;
-using Microsoft.Reporting.WinForms;
 
 
 namespace MC608

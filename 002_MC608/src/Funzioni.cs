@@ -5,7 +5,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PlotXY_OUT;
 
 
 

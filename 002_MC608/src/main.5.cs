@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 
-using Led;
 using System.Media;
 
 using Microsoft.Win32;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;     //usare i metodi indexof ...
 using System.Windows.Forms;
-using LedNet;
-using LogEventi_Class;
 using MC608.Properties;
 using NPlot;
 using NPlot.Windows;        //x il grafico
