@@ -7,15 +7,19 @@ ROOT=$(pwd)
 export MONO_IOMAP=all
 XUNIT=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 
+SHIM=$ROOT/stubs/ptyshim/ptyshim.so
+
 build() {
     dotnet build MC608.sln -c Release -v q -nologo
+    # la libreria che risponde alle ioctl dei segnali modem sui pty (Mono SerialPort)
+    [ "$SHIM" -nt stubs/ptyshim/ptyshim.c ] || gcc -shared -fPIC -O2 -o "$SHIM" stubs/ptyshim/ptyshim.c -ldl
 }
 
 case "${1:-}" in
     test)
         build
         rc=0
-        xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none | tee /tmp/mc608-test.log || rc=$?
+        LD_PRELOAD=$SHIM xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none | tee /tmp/mc608-test.log || rc=$?
         # riga finale "N passed, N failed" dal riepilogo di xunit
         sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/mc608-test.log |
             awk '{ printf "tests: %d passed, %d failed, %d skipped\n", $1-$2-$3-$4, $2+$3, $4 }'

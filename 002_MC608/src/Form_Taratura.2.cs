@@ -46,7 +46,7 @@ namespace MC608
             MODBUS.Read_Timeout = 6000;
             gB_Manuale.Visible = true;
 
-            if (FlowMeter.Tipo_Connessione == FlowMeter.connessione.nessuna)
+            if (FlowMeter.Tipo_Connessione == FlowMeter.Comunicazione.Non_Connesso)
             {
                 MessageBox.Show("Nessun misuratore connesso, prima imposta seriale e CONNETTI");
                 return;

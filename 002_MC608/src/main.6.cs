@@ -22,7 +22,7 @@ namespace MC608
     	private void tab_FILTRI_Enter(object sender, EventArgs e)
     	{
     		if (FlowMeter.Tipo_Connessione == FlowMeter.Comunicazione.Connesso_ModBus ||
-    		    FlowMeter.Tipo_Connessione == FlowMeter.Comunicazione.IrDA) {
+    		    FlowMeter.Tipo_Connessione == FlowMeter.Comunicazione.Connesso_IrDA) {
     		    
     			group_RWfiltri.Enabled = true;
     			bt_Filtri_Leggi.Enabled = true;

@@ -1,0 +1,221 @@
+// Stand-in for the MC608 converter (un dispositivo): tiene in memoria i byte della EEPROM e i
+// registri Modbus e risponde alle trame che il programma manda sulla seriale virtuale: IrDA
+// (ping, lettura RAM/EEPROM, scrittura EEPROM/RAM) e Modbus RTU (FC3, FC4, FC16, FC20 e i
+// registri comando). Quello che una scrittura memorizza, la lettura seguente lo restituisce.
+// Uso: MC608Simulatore.exe <dispositivo seriale> [file dati]   (file dati: convertitore.txt)
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+
+namespace MC608Simulatore
+{
+    public class Convertitore
+    {
+        public byte SlaveID = 1;
+        public readonly byte[] EE = new byte[512];
+        public readonly ushort[] Holding = new ushort[65536];
+        public readonly ushort[] Input = new ushort[256];
+        public readonly byte[] RAM = new byte[256];
+        private DateTime fineZeroCal = DateTime.MinValue;
+
+        public const ushort REG_COMANDO = 1665, REG_MENUPOS = 52, REG_EECHANGE = 43, MENU_ZEROCAL = 134;
+
+        /// <summary>
+        /// Righe "ee INDIRIZZO byte byte ...", "hr INDIRIZZO parola ...", "ir INDIRIZZO parola ...", "slave N"
+        /// (numeri decimali o 0x..); # commenta
+        /// </summary>
+        public void Carica(string file)
+        {
+            foreach (string riga in File.ReadAllLines(file))
+            {
+                string[] p = riga.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (p.Length < 2 || p[0].StartsWith("#")) continue;
+                if (p[0] == "slave") { SlaveID = (byte)N(p[1]); continue; }
+                int a = N(p[1]);
+                for (int i = 2; i < p.Length; i++)
+                {
+                    if (p[0] == "ee") EE[a + i - 2] = (byte)N(p[i]);
+                    else if (p[0] == "hr") Holding[a + i - 2] = (ushort)N(p[i]);
+                    else if (p[0] == "ir") Input[a + i - 2] = (ushort)N(p[i]);
+                }
+            }
+        }
+
+        private static int N(string s)
+        {
+            return s.StartsWith("0x") ? int.Parse(s.Substring(2), NumberStyles.HexNumber) : int.Parse(s, CultureInfo.InvariantCulture);
+        }
+
+        #region TRAME
+        /// <summary>
+        /// Lunghezza della trama che inizia nel buffer, 0 se ne mancano ancora byte, -1 se il primo byte non inizia una trama
+        /// </summary>
+        public static int Lunghezza(List<byte> b)
+        {
+            if (b.Count < 2) return 0;
+            int n;
+            if (b[0] == 0xBB)
+            {
+                switch (b[1])
+                {
+                    case 0x99: case 0x11: case 0x33: n = 6; break;
+                    case 0x55: n = 5; break;
+                    case 0x77: if (b.Count < 5) return 0; n = 6 + b[4]; break;
+                    default: return -1;
+                }
+            }
+            else
+            {
+                switch (b[1])
+                {
+                    case 3: case 4: case 6: n = 8; break;
+                    case 16: if (b.Count < 7) return 0; n = 9 + b[6]; break;
+                    case 20: n = 12; break;
+                    default: return -1;
+                }
+            }
+            return b.Count >= n ? n : 0;
+        }
+
+        public static byte[] CRC(byte[] d, int n)
+        {
+            ushort crc = 0xFFFF;
+            for (int i = 0; i < n; i++)
+            {
+                crc ^= d[i];
+                for (int k = 0; k < 8; k++) crc = (ushort)((crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1);
+            }
+            return new[] { (byte)crc, (byte)(crc >> 8) };
+        }
+
+        private static byte[] ConCRC(List<byte> corpo)
+        {
+            byte[] c = corpo.ToArray();
+            corpo.AddRange(CRC(c, c.Length));
+            return corpo.ToArray();
+        }
+
+        /// <summary>
+        /// Risposta a una trama completa, null se non si risponde
+        /// </summary>
+        public byte[] Elabora(byte[] t)
+        {
+            lock (this)
+            {
+                Aggiorna();
+                return t[0] == 0xBB ? IrDA(t) : Modbus(t);
+            }
+        }
+
+        private byte[] IrDA(byte[] t)
+        {
+            int a = (t[2] << 8) | t[3];
+            List<byte> r = new List<byte> { 0xDD, t[1], t[2], t[3], t[4], 0 };
+            switch (t[1])
+            {
+                case 0x99: return r.ToArray();
+                case 0x11:
+                case 0x33:
+                    byte[] sorgente = t[1] == 0x33 ? EE : RAM;
+                    byte cks = 0;
+                    for (int i = 0; i < t[4]; i++) { byte v = a + i < sorgente.Length ? sorgente[a + i] : (byte)0; r.Add(v); cks += v; }
+                    r.Add(cks);
+                    return r.ToArray();
+                case 0x77:
+                    byte somma = 0;
+                    for (int i = 0; i < t[4]; i++) somma += t[5 + i];
+                    if (somma == t[5 + t[4]]) Array.Copy(t, 5, EE, a, Math.Min(t[4], EE.Length - a));
+                    return null;
+                case 0x55:
+                    RAM[a & 0xFF] = t[4];
+                    return r.ToArray();
+            }
+            return null;
+        }
+
+        private byte[] Modbus(byte[] t)
+        {
+            byte[] crc = CRC(t, t.Length - 2);
+            if (crc[0] != t[t.Length - 2] || crc[1] != t[t.Length - 1] || t[0] != SlaveID) return null;
+            List<byte> r = new List<byte> { t[0], t[1] };
+            int a = (t[2] << 8) | t[3];
+            switch (t[1])
+            {
+                case 3:
+                case 4:
+                    int n = (t[4] << 8) | t[5];
+                    ushort[] tab = t[1] == 3 ? Holding : Input;
+                    if (n < 1 || n > 125 || a + n > tab.Length) return Eccezione(t, 2);
+                    r.Add((byte)(2 * n));
+                    for (int i = 0; i < n; i++) { r.Add((byte)(tab[a + i] >> 8)); r.Add((byte)tab[a + i]); }
+                    return ConCRC(r);
+                case 16:
+                    int q = (t[4] << 8) | t[5];
+                    for (int i = 0; i < q; i++) Scrivi((ushort)(a + i), (ushort)((t[7 + 2 * i] << 8) | t[8 + 2 * i]));
+                    r.AddRange(new[] { t[2], t[3], t[4], t[5] });
+                    return ConCRC(r);
+                default:
+                    return Eccezione(t, 1);
+            }
+        }
+
+        private static byte[] Eccezione(byte[] t, byte codice)
+        {
+            return ConCRC(new List<byte> { t[0], (byte)(t[1] | 0x80), codice });
+        }
+        #endregion
+
+        #region COMPORTAMENTO
+        private void Scrivi(ushort reg, ushort v)
+        {
+            Holding[reg] = v;
+            if (reg != REG_COMANDO) return;
+            byte cmd = (byte)v, psw = (byte)(v >> 8);
+            if (cmd == 202 && psw == 64) { fineZeroCal = DateTime.Now.AddSeconds(5); Input[REG_MENUPOS] = MENU_ZEROCAL; }
+        }
+
+        /// <summary>
+        /// Stato che cambia col tempo: la calibrazione dello zero finisce dopo qualche secondo
+        /// </summary>
+        private void Aggiorna()
+        {
+            if (Input[REG_MENUPOS] == MENU_ZEROCAL && DateTime.Now > fineZeroCal) Input[REG_MENUPOS] = 0;
+        }
+        #endregion
+    }
+
+    static class Programma
+    {
+        static int Main(string[] args)
+        {
+            if (args.Length < 1) { Console.Error.WriteLine("uso: MC608Simulatore.exe <dispositivo> [file dati]"); return 2; }
+            Convertitore c = new Convertitore();
+            if (args.Length > 1) c.Carica(args[1]);
+            // linea grezza e senza eco: il pty di socat altrimenti rimanda indietro le richieste
+            System.Diagnostics.Process.Start("stty", "-F " + args[0] + " raw -echo").WaitForExit();
+            using (FileStream fs = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            {
+                Console.WriteLine("MC608 simulato su " + args[0]);
+                List<byte> buf = new List<byte>();
+                byte[] rx = new byte[1024];
+                while (true)
+                {
+                    int letti = fs.Read(rx, 0, rx.Length);
+                    if (letti <= 0) { Thread.Sleep(10); continue; }
+                    for (int i = 0; i < letti; i++) buf.Add(rx[i]);
+                    int n;
+                    while ((n = Convertitore.Lunghezza(buf)) != 0)
+                    {
+                        if (n < 0) { buf.RemoveAt(0); continue; }
+                        byte[] trama = buf.GetRange(0, n).ToArray();
+                        buf.RemoveRange(0, n);
+                        byte[] risposta = c.Elabora(trama);
+                        if (risposta != null) { fs.Write(risposta, 0, risposta.Length); fs.Flush(); }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using Xunit;
+
+namespace MC608.Tests
+{
+    /// <summary>Il master Modbus RTU e il modello FlowMeter contro il convertitore simulato.</summary>
+    public class ModbusTests : IClassFixture<ConvertitoreSimulato>
+    {
+        private readonly ConvertitoreSimulato convertitore;
+
+        public ModbusTests(ConvertitoreSimulato c)
+        {
+            convertitore = c;
+            FlowMeter.Reset();
+            MODBUS.Reset();
+            if (!MODBUS.COM_modbus.sp.IsOpen) Assert.True(MODBUS.Open(c.Porta, 9600));
+        }
+
+        [Fact]
+        public void LettoIdentitaEParametri()
+        {
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3), MODBUS.COM_modbus.modbusStatus);
+            Assert.Equal("3.40", FlowMeter.Release_FW.Release_name);
+            Assert.Equal(123456u, FlowMeter.Convertitore.SN_Converitore);
+            Assert.Equal("MAG50", FlowMeter.Sensore.Modello);
+            Assert.Equal(70f, FlowMeter.Portata.Full_Scale_M3h);
+            Assert.Equal("m3/h", FlowMeter.Portata.UT_Name + FlowMeter.Portata.TB_Name);
+        }
+
+        [Fact]
+        public void ParametriScrittiERiletti()
+        {
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            float volume = FlowMeter.Impulsi.Volume_ml + 500;
+            FlowMeter.Impulsi.Volume_ml = volume;
+            FlowMeter.Lingua_Indice = 2;
+            Assert.True(MODBUS.write_fc16(1070, 1073, 3) && MODBUS.write_fc16(1090, 1090, 3));
+            FlowMeter.Reset();
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            Assert.Equal(volume, FlowMeter.Impulsi.Volume_ml);
+            Assert.Equal(2, FlowMeter.Lingua_Indice);
+        }
+
+        [Fact]
+        public void RegistriInputEComandi()
+        {
+            Assert.True(MODBUS.Read(4, 24, 65, 1));
+            Assert.Equal(35f, MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus);
+            Assert.Equal(25f, FlowMeter.Analogiche.Temp_PCB);
+            Assert.True(FlowMeter.DIGITAL_IO.S1 && FlowMeter.DIGITAL_IO.Orologio && !FlowMeter.DIGITAL_IO.GP_OUT);
+            // la calibrazione dello zero porta il menu a 134 finché dura
+            Assert.True(MODBUS.CMD_MC608(1665, 202, 64, 3));
+            Assert.True(MODBUS.Read(4, 52, 52, 3));
+            Assert.Equal(134, MODBUS.Registri_CMD4.MenuPos.Reg_value);
+        }
+
+        [Fact]
+        public void SlaveSbagliatoNonRisponde()
+        {
+            byte slave = MODBUS.Slave_ID;
+            int attesa = MODBUS.Read_Timeout;
+            MODBUS.Slave_ID = 7; MODBUS.Read_Timeout = 300;
+            try { Assert.False(MODBUS.Read(3, 1000, 1002, 1)); Assert.Equal("Timeout", MODBUS.COM_modbus.modbusStatus); }
+            finally { MODBUS.Slave_ID = slave; MODBUS.Read_Timeout = attesa; }
+        }
+    }
+
+    /// <summary>Regole su cui il protocollo e il modello poggiano, senza seriale.</summary>
+    public class RegoleModbusTests
+    {
+        [Fact]
+        public void Crc16ETramaCorrotta()
+        {
+            byte[] trama = { 0x01, 0x03, 0x00, 0x00, 0x00, 0x0A, 0xC5, 0xCD };
+            Assert.Equal(new byte[] { 0xC5, 0xCD }, MODBUS.COM_modbus.CRC16(trama, 6));
+            Assert.True(MODBUS.COM_modbus.CheckResponse(trama));
+            trama[3] = 1;
+            Assert.False(MODBUS.COM_modbus.CheckResponse(trama));
+        }
+
+        [Fact]
+        public void OrdineDelleParoleAl32Bit()
+        {
+            MODBUS.Registro r = new MODBUS.Registro(10, 11);
+            try
+            {
+                MODBUS.Reverse_mdb = false;
+                r.Float_Modbus = 1.0f;                      // 0x3F800000
+                Assert.Equal(new ushort[] { 0x3F80, 0x0000 }, r.Parole);
+                MODBUS.Reverse_mdb = true;
+                Assert.Equal(0x00003F80, r.Long32_Modbus);
+                r.Long32_Modbus = 0x12345678;
+                Assert.Equal(new ushort[] { 0x5678, 0x1234 }, r.Parole);
+            }
+            finally { MODBUS.Reverse_mdb = false; }
+        }
+
+        [Fact]
+        public void ImmagineEepromDecodificata()
+        {
+            FlowMeter.Reset();
+            byte[] ee = FlowMeter.Parametri_EE_byte;
+            ee[3] = 2; ee[4] = 5;                                            // firmware 2.05
+            BitConverter.GetBytes(36f).CopyTo(ee, 175);                      // fondo scala 36 m3/h
+            ee[179] = 3; ee[180] = 0;                                        // l/s
+            BitConverter.GetBytes(250f).CopyTo(ee, 182); ee[188] = 3;        // impulso da 250 ml, in litri
+            Assert.Equal("2.05", FlowMeter.Release_FW.Release_name);
+            Assert.Equal(10f, FlowMeter.Portata.FullScale_Scalato, 3);
+            Assert.Equal(0.25f, FlowMeter.Impulsi.Volume_UT_corrente, 4);
+            FlowMeter.DATALOGGER.Intervallo_min = 15;
+            Assert.Equal(15, ee[230]);                                       // l'IrDA manda il byte 230
+        }
+    }
+}
