@@ -47,12 +47,12 @@ namespace MC608
             public byte LSB_Byte { get { return (byte)Parole[0]; } set { Parole[0] = (ushort)((Parole[0] & 0xFF00) | value); } }
             public bool bool_value { get { return Parole[0] != 0; } set { Parole[0] = (ushort)(value ? 1 : 0); } }
 
-            public int Long32_Modbus
+            public uint Long32_Modbus
             {
-                get { return Reverse_mdb ? (Parole[1] << 16) | Parole[0] : (Parole[0] << 16) | Parole[1]; }
+                get { return Reverse_mdb ? ((uint)Parole[1] << 16) | Parole[0] : ((uint)Parole[0] << 16) | Parole[1]; }
                 set
                 {
-                    ushort alta = (ushort)((uint)value >> 16), bassa = (ushort)value;
+                    ushort alta = (ushort)(value >> 16), bassa = (ushort)value;
                     Parole[0] = Reverse_mdb ? bassa : alta;
                     Parole[1] = Reverse_mdb ? alta : bassa;
                 }
@@ -61,7 +61,7 @@ namespace MC608
             public float Float_Modbus
             {
                 get { return BitConverter.ToSingle(BitConverter.GetBytes(Long32_Modbus), 0); }
-                set { Long32_Modbus = BitConverter.ToInt32(BitConverter.GetBytes(value), 0); }
+                set { Long32_Modbus = BitConverter.ToUInt32(BitConverter.GetBytes(value), 0); }
             }
 
             /// <summary>

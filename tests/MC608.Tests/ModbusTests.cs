@@ -88,8 +88,8 @@ namespace MC608.Tests
                 r.Float_Modbus = 1.0f;                      // 0x3F800000
                 Assert.Equal(new ushort[] { 0x3F80, 0x0000 }, r.Parole);
                 MODBUS.Reverse_mdb = true;
-                Assert.Equal(0x00003F80, r.Long32_Modbus);
-                r.Long32_Modbus = 0x12345678;
+                Assert.Equal(0x00003F80u, r.Long32_Modbus);
+                r.Long32_Modbus = 0x12345678u;
                 Assert.Equal(new ushort[] { 0x5678, 0x1234 }, r.Parole);
             }
             finally { MODBUS.Reverse_mdb = false; }
