@@ -262,6 +262,14 @@ namespace MC608
         }
 
         private const ushort REG_COMANDO = 1665;
+
+        /// <summary>
+        /// Registri comando per nome
+        /// </summary>
+        public static class IDCommand
+        {
+            public const ushort EE_INIT = REG_COMANDO;
+        }
         private const byte CMD_RESET = 250, PSW_RESET = 127;
         #endregion
 
@@ -439,6 +447,11 @@ namespace MC608
                     if (r.address + i >= first && r.address + i <= last) r.Parole[i] = img[(ushort)(r.address + i)];
             FlowMeter.Da_Registri(fc, first, last);
             return true;
+        }
+
+        public static bool Read(CMD fc, ushort first, ushort last, byte tentativi)
+        {
+            return Read((byte)fc, first, last, tentativi);
         }
 
         /// <summary>
