@@ -31,8 +31,8 @@ namespace MC608
         public static object[] BaudRate_ModBus_list = { "9600", "19200", "38400", "57600", "115200" };
         public static object[] Lingue = { "English", "Italiano", "Español", "Português", "Français" };
         // chiavi del vocabolario delle funzioni dell'ingresso digitale e dell'uscita 3
-        public static string[] DINsetup = { "DIN_Disabilitato", "DIN_Reset_Tot", "DIN_Blocco_Tot", "DIN_Cambio_Scala" };
-        public static string[] IO3setup = { "IO3_Disabilitato", "IO3_Allarme", "IO3_Frequenza", "IO3_Direzione" };
+        public static string[] DINsetup = { "sDISABLED", "sPN_RES", "sPP_RES", "sPP_PN_RES" };
+        public static string[] IO3setup = { "sDISABLED", "sALL_ALARMS", "sEPIPE", "sEXC_FAILURE", "sFLOW_HI", "sFLOW_LO", "sFLOW_HI_LO", "sREVERSE_FLOW", "sBATCHING" };
 
         /// <summary>
         /// Immagine della EEPROM del convertitore

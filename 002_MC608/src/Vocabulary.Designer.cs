@@ -26,7 +26,7 @@ namespace MC608 {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MC608.Vocabulary", typeof(Vocabulary).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MC608.Vocabulary en-EN", typeof(Vocabulary).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

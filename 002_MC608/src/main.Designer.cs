@@ -641,7 +641,7 @@ namespace MC608
             this.group_PulsParaEE.Location = new System.Drawing.Point(558, 6);
             this.group_PulsParaEE.Name = "group_PulsParaEE";
             this.group_PulsParaEE.Size = new System.Drawing.Size(185, 100);
-            this.group_PulsParaEE.Text = "group_PulsParaEE";
+            this.group_PulsParaEE.Text = "Parametri";
             // 
             // gB_UnitàTecniche
             // 
