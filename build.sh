@@ -27,9 +27,9 @@ case "${1:-}" in
         ;;
     run)
         build
-        [ -f stubs/avvia.sh ] && source stubs/avvia.sh
+        source stubs/avvia.sh
         cd 002_MC608/bin/Release
-        if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono MC608.exe; else exec mono MC608.exe; fi
+        if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono MC608.exe; else mono MC608.exe; fi
         ;;
     *)
         echo "uso: ./build.sh test | ./build.sh run" >&2; exit 2

@@ -626,15 +626,22 @@ namespace MC608
             // 
             this.gB_Connessione.Location = new System.Drawing.Point(6, 6);
             this.gB_Connessione.Name = "gB_Connessione";
-            this.gB_Connessione.Size = new System.Drawing.Size(180, 100);
+            this.gB_Connessione.Size = new System.Drawing.Size(150, 100);
             this.gB_Connessione.Text = "gB_Connessione";
             // 
             // gb_setting_COM
             // 
-            this.gb_setting_COM.Location = new System.Drawing.Point(192, 6);
+            this.gb_setting_COM.Location = new System.Drawing.Point(162, 6);
             this.gb_setting_COM.Name = "gb_setting_COM";
-            this.gb_setting_COM.Size = new System.Drawing.Size(360, 100);
+            this.gb_setting_COM.Size = new System.Drawing.Size(260, 100);
             this.gb_setting_COM.Text = "gb_setting_COM";
+            // 
+            // bt_CONNETTI
+            // 
+            this.bt_CONNETTI.Location = new System.Drawing.Point(428, 14);
+            this.bt_CONNETTI.Name = "bt_CONNETTI";
+            this.bt_CONNETTI.Size = new System.Drawing.Size(124, 88);
+            this.bt_CONNETTI.Text = "CONNETTI";
             // 
             // group_PulsParaEE
             // 
@@ -732,7 +739,6 @@ namespace MC608
             this.CB_START_com.Location = new System.Drawing.Point(90, 18);
             this.CB_START_com.Name = "CB_START_com";
             this.CB_START_com.Size = new System.Drawing.Size(130, 24);
-            this.CB_START_com.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // lb_BaudRate
             // 
@@ -771,17 +777,10 @@ namespace MC608
             // 
             // comboBox1
             // 
-            this.comboBox1.Location = new System.Drawing.Point(210, 70);
+            this.comboBox1.Location = new System.Drawing.Point(214, 70);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(10, 24);
+            this.comboBox1.Size = new System.Drawing.Size(36, 24);
             this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            // 
-            // bt_CONNETTI
-            // 
-            this.bt_CONNETTI.Location = new System.Drawing.Point(228, 18);
-            this.bt_CONNETTI.Name = "bt_CONNETTI";
-            this.bt_CONNETTI.Size = new System.Drawing.Size(124, 74);
-            this.bt_CONNETTI.Text = "CONNETTI";
             // 
             // bt_par_read
             // 
@@ -1955,12 +1954,12 @@ namespace MC608
             this.tab_MAIN.Controls.Add(this.gB_IO);
             this.tab_MAIN.Controls.Add(this.gB_UnitàTecniche);
             this.tab_MAIN.Controls.Add(this.group_PulsParaEE);
+            this.tab_MAIN.Controls.Add(this.bt_CONNETTI);
             this.tab_MAIN.Controls.Add(this.gb_setting_COM);
             this.tab_MAIN.Controls.Add(this.gB_Connessione);
             this.gB_Connessione.Controls.Add(this.rb_IrDA);
             this.gB_Connessione.Controls.Add(this.rb_IrCOM);
             this.gB_Connessione.Controls.Add(this.rb_485);
-            this.gb_setting_COM.Controls.Add(this.bt_CONNETTI);
             this.gb_setting_COM.Controls.Add(this.comboBox1);
             this.gb_setting_COM.Controls.Add(this.lb_protocollo);
             this.gb_setting_COM.Controls.Add(this.tB_SlaveID);
@@ -2133,7 +2132,8 @@ namespace MC608
             this.BT_Azzera_PP.Click += new System.EventHandler(this.BT_Azzera_PP_Click);
             this.CB_START_BaudRate.SelectedIndexChanged += new System.EventHandler(this.CB_START_BaudRate_SelectedIndexChanged);
             this.CB_START_com.SelectedIndexChanged += new System.EventHandler(this.CB_START_com_SelectedIndexChanged);
-            this.CB_START_com.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Selezione_COM_Click);
+            // MouseDown: il ComboBox di Mono non solleva MouseClick
+            this.CB_START_com.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Selezione_COM_Click);
             this.CB_Setting_Lingua.SelectedIndexChanged += new System.EventHandler(this.CB_Setting_Lingua_SelectedIndexChanged);
             this.tab_LETTURA.Enter += new System.EventHandler(this.LETTURA_tab_Enter);
             this.tab_LETTURA.Leave += new System.EventHandler(this.tab_LETTURA_Leave);

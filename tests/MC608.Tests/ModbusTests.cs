@@ -34,7 +34,7 @@ namespace MC608.Tests
             float volume = FlowMeter.Impulsi.Volume_ml + 500;
             FlowMeter.Impulsi.Volume_ml = volume;
             FlowMeter.Lingua_Indice = 2;
-            Assert.True(MODBUS.write_fc16(1070, 1073, 3) && MODBUS.write_fc16(1090, 1090, 3));
+            Assert.True(MODBUS.write_fc16(1070, 1073, 3) && MODBUS.write_fc16(1110, 1111, 3));
             FlowMeter.Reset();
             Assert.True(MODBUS.Read(3, 1000, 1111, 3));
             Assert.Equal(volume, FlowMeter.Impulsi.Volume_ml);
