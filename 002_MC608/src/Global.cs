@@ -72,5 +72,10 @@ namespace MC608
         {
             adapter.Connection = Connessione(file);
         }
+
+        public static void SetEFV_databaseConnection(string file, ref DataBase.EFVdatabaseDataSetTableAdapters.SistemaTableAdapter adapter)
+        {
+            adapter.Connection = Connessione(file);
+        }
     }
 }

@@ -198,6 +198,7 @@ namespace MC608
                 // This step must come before the Fill and Update calls below. Otherwise they would
                 // use the adapter's previous connection instead of the new copy.
                 Global.SetEFV_databaseConnection(File_Target, ref this.taraturaFromGarvavanTableAdapter1);
+                Global.SetEFV_databaseConnection(File_Target, ref this.sistemaTableAdapter1);
                 //leggi i dati
 		        this.taraturaFromGarvavanTableAdapter1.Fill(this.efVdatabaseDataSet1.TaraturaFromGarvavan);
                 this.sistemaTableAdapter1.Fill(this.efVdatabaseDataSet1.Sistema);

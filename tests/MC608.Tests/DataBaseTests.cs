@@ -52,3 +52,24 @@ namespace MC608.Tests
         }
     }
 }
+
+namespace MC608.Tests
+{
+    public class EsportazioneCsvTests
+    {
+        [Fact]
+        public void LayoutDelCsv()
+        {
+            System.Windows.Forms.DataGridView griglia = new System.Windows.Forms.DataGridView { AllowUserToAddRows = false };
+            griglia.Columns.Add("SN", "SN Converitore");
+            griglia.Columns.Add("BDL", "BDL");
+            griglia.Rows.Add("000102", "BDL1001");
+            griglia.Rows.Add("000203", "BDL1002");
+            string file = System.IO.Path.GetTempFileName();
+            new ReportLinea().CreateCSVFile("SW;Esportazione\n", griglia, file, ';');
+            string[] righe = System.IO.File.ReadAllLines(file);
+            Assert.Equal(new[] { "SW;Esportazione", "SN Converitore;BDL;", "000102;BDL1001;", "000203;BDL1002;" }, righe);
+            System.IO.File.Delete(file);
+        }
+    }
+}
