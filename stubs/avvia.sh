@@ -16,3 +16,6 @@ mono "$SIM_EXE" $SIM_DIR/irda "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
 trap 'kill $STANDIN_PID 2>/dev/null; rm -f $BIN/COM3' EXIT
 # Mono SerialPort sui pty: la libreria che risponde alle ioctl dei segnali modem
 export LD_PRELOAD=$SHIM
+# Il server degli aggiornamenti: il programma raggiunge il suo host fisso attraverso http_proxy
+python3 $ROOT/stubs/aggiornamenti/server.py 8608 & STANDIN_PID="$STANDIN_PID $!"
+export http_proxy=http://127.0.0.1:8608/

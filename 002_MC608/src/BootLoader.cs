@@ -16,10 +16,10 @@ namespace MC608
         static private string file_enc = System.IO.Path.GetTempFileName();
 
         /// <summary>
-        /// Quoted so the loader path still works as one argument when the startup folder contains
-        /// spaces.
+        /// Full path of the loader, started directly (not through the shell), so it needs no quotes
+        /// even when the folder contains spaces; Mono finds neither a quoted name nor a shell.
         /// </summary>
-        static private string File_BootEXE = '"' +Path.GetFullPath(Application.StartupPath) + "\\" + Impostazioni.bootloader_exe + '"' ;
+        static private string File_BootEXE = Path.Combine(Path.GetFullPath(Application.StartupPath), Impostazioni.bootloader_exe);
 
         static public bool Avvia(string file_name, string COM, string messaggio, bool check_file_name )
         {
@@ -117,7 +117,7 @@ namespace MC608
                 // before the process starts.
                 if (MODBUS.COM_modbus.sp.IsOpen == true) MODBUS.COM_modbus.Close();
                 // Carico il firmare con autostart no uart rest
-                Proc_BootLoader = Process.Start(File_BootEXE, porta_seriale + "\"" + file_su_flash + "\"");
+                Proc_BootLoader = Process.Start(new ProcessStartInfo(File_BootEXE, porta_seriale + "\"" + file_su_flash + "\"") { UseShellExecute = false });
                                             
                 do
                 {
