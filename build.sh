@@ -19,7 +19,8 @@ case "${1:-}" in
     test)
         build
         rc=0
-        LD_PRELOAD=$SHIM xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none | tee /tmp/mc608-test.log || rc=$?
+        # libwininet.so (stand-in di wininet.dll) sta accanto a MC608.exe
+        LD_LIBRARY_PATH=$ROOT/002_MC608/bin/Release LD_PRELOAD=$SHIM xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none -noshadow | tee /tmp/mc608-test.log || rc=$?
         # riga finale "N passed, N failed" dal riepilogo di xunit
         sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/mc608-test.log |
             awk '{ printf "tests: %d passed, %d failed, %d skipped\n", $1-$2-$3-$4, $2+$3, $4 }'

@@ -56,3 +56,36 @@ namespace MC608.Tests
         }
     }
 }
+
+namespace MC608.Tests
+{
+    public class AggiornamentiTests
+    {
+        /// <summary>
+        /// Il server degli aggiornamenti di stubs/aggiornamenti, raggiunto come proxy dal WebClient del programma
+        /// </summary>
+        [Fact]
+        public void DatiDelServerEConfrontoVersioni()
+        {
+            string server = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/aggiornamenti/server.py"));
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("python3", "\"" + server + "\" 8609") { UseShellExecute = false });
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("127.0.0.1", 8609);
+            try
+            {
+                bool letti = false;
+                for (int i = 0; i < 50 && !letti; i++) { System.Threading.Thread.Sleep(100); letti = WebUpdateService.Instance.GetServerData("1.0.0.0"); }
+                Assert.True(letti);                                                   // SOFTWARE_MC608;1.1;...;FIRMWARE_MC608;6.3.41
+                Assert.Equal(WebUpdateService.UpdateState.NewVerisonAvaiable, WebUpdateService.Instance.CheckSoftwareUpdate());
+                Assert.True(WebUpdateService.Instance.GetServerData("1.1.0.0"));
+                Assert.Equal(WebUpdateService.UpdateState.Updated, WebUpdateService.Instance.CheckSoftwareUpdate());
+                FlowMeter.Reset();
+                Assert.Equal(WebUpdateService.UpdateState.Updated, WebUpdateService.Instance.CheckFirmwareUpdate());   // nessun convertitore letto
+                FlowMeter.Release_FW.Versione = 3; FlowMeter.Release_FW.Revisione = 40;
+                Assert.Equal(WebUpdateService.UpdateState.NewVerisonAvaiable, WebUpdateService.Instance.CheckFirmwareUpdate());
+                FlowMeter.Release_FW.Revisione = 41;
+                Assert.Equal(WebUpdateService.UpdateState.Updated, WebUpdateService.Instance.CheckFirmwareUpdate());
+            }
+            finally { p.Kill(); System.Net.WebRequest.DefaultWebProxy = null; }
+        }
+    }
+}
