@@ -168,20 +168,58 @@ namespace MC608Simulatore
         #endregion
 
         #region COMPORTAMENTO
+        // registri input (vedi MODBUS.cs): portata, %, totalizzatori, fondo scala, orologio
+        public const ushort IR_PORTATA = 24, IR_VELOCITA = 26, IR_PERC = 28, IR_PARZ_P = 30, IR_PARZ_N = 32, IR_TOT_P = 34, IR_TOT_N = 36, IR_FS = 40;
+        public const ushort REG_SIMULAZIONE = 1667, REG_OROLOGIO = 1206;
+        private TimeSpan scartoOrologio = TimeSpan.Zero;
+        private float[] misuraReale;
+
+        private float LeggiFloat(ushort r) { return BitConverter.ToSingle(BitConverter.GetBytes((uint)(Input[r] << 16 | Input[r + 1])), 0); }
+        private void ScriviFloat(ushort r, float f) { uint u = BitConverter.ToUInt32(BitConverter.GetBytes(f), 0); Input[r] = (ushort)(u >> 16); Input[r + 1] = (ushort)u; }
+
         private void Scrivi(ushort reg, ushort v)
         {
             Holding[reg] = v;
-            if (reg != REG_COMANDO) return;
             byte cmd = (byte)v, psw = (byte)(v >> 8);
-            if (cmd == 202 && psw == 64) { fineZeroCal = DateTime.Now.AddSeconds(5); Input[REG_MENUPOS] = MENU_ZEROCAL; }
+            if (reg == REG_COMANDO)
+            {
+                if (cmd == 202 && psw == 64) { fineZeroCal = DateTime.Now.AddSeconds(5); Input[REG_MENUPOS] = MENU_ZEROCAL; }
+                if ((cmd == 15 || cmd == 35) && (psw == 86 || psw == 85)) ScriviFloat(IR_PARZ_P, 0);
+                if ((cmd == 25 || cmd == 35) && (psw == 86 || psw == 85)) ScriviFloat(IR_PARZ_N, 0);
+                if (cmd == 35 && psw == 85) { ScriviFloat(IR_TOT_P, 0); ScriviFloat(IR_TOT_N, 0); }
+            }
+            if (reg == REG_SIMULAZIONE)
+            {
+                // simulazione: la portata è la percentuale indicata del fondo scala; password 0 la spegne
+                if (misuraReale == null) misuraReale = new[] { LeggiFloat(IR_PORTATA), LeggiFloat(IR_VELOCITA), LeggiFloat(IR_PERC) };
+                float perc = psw == 144 ? cmd : misuraReale[2];
+                ScriviFloat(IR_PORTATA, psw == 144 ? LeggiFloat(IR_FS) * perc / 100 : misuraReale[0]);
+                ScriviFloat(IR_VELOCITA, psw == 144 ? misuraReale[1] * perc / Math.Max(1, misuraReale[2]) : misuraReale[1]);
+                ScriviFloat(IR_PERC, perc);
+            }
+            if (reg == REG_OROLOGIO + 3)
+            {
+                // orologio 1206..1209: giorno settimana/giorno, mese/anno-2000, ora/GMT, minuti/secondi
+                try
+                {
+                    DateTime t = new DateTime(2000 + (Holding[1207] & 0xFF), Holding[1207] >> 8, Holding[1206] & 0xFF, Holding[1208] >> 8, Holding[1209] >> 8, Holding[1209] & 0xFF);
+                    scartoOrologio = t - DateTime.Now;
+                }
+                catch (ArgumentException) { }
+            }
         }
 
         /// <summary>
-        /// Stato che cambia col tempo: la calibrazione dello zero finisce dopo qualche secondo
+        /// Stato che cambia col tempo: la calibrazione dello zero finisce dopo qualche secondo,
+        /// l'orologio avanza
         /// </summary>
         private void Aggiorna()
         {
             if (Input[REG_MENUPOS] == MENU_ZEROCAL && DateTime.Now > fineZeroCal) Input[REG_MENUPOS] = 0;
+            DateTime ora = DateTime.Now + scartoOrologio;
+            Input[0] = (ushort)(ora.Day << 8 | ora.Month);
+            Input[1] = (ushort)(ora.Hour << 8 | ora.Minute);
+            Input[47] = (ushort)(ora.Year - 2000); Input[48] = (ushort)ora.Month; Input[49] = (ushort)ora.Day; Input[50] = (ushort)ora.Hour; Input[51] = (ushort)ora.Minute;
         }
         #endregion
     }

@@ -55,6 +55,26 @@ namespace MC608.Tests
         }
 
         [Fact]
+        public void ContatoriSimulazioneEOrologio()
+        {
+            Assert.True(MODBUS.CMD_MC608(1665, 15, 86, 3));                        // azzera il parziale positivo
+            Assert.True(MODBUS.Read(4, 24, 65, 1));
+            Assert.Equal(0f, MODBUS.Registri_CMD4.PPAccScaled.Float_Modbus);
+            Assert.Equal(10f, MODBUS.Registri_CMD4.TPAccScaled.Float_Modbus);      // il totale resta
+            MODBUS.Comandi.ENABLE_SIMUL.Valore = 100;
+            Assert.True(MODBUS.SendCMD(MODBUS.Comandi.ENABLE_SIMUL, 3));
+            Assert.True(MODBUS.Read(4, 24, 65, 1));
+            Assert.Equal(70f, MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus);    // 100 % del fondo scala
+            Assert.True(MODBUS.SendCMD(MODBUS.Comandi.DISABLE_SIMUL, 3));
+            MODBUS.Registri_CMD3_16.TIME_Week_Day.LSB_Byte = 24; MODBUS.Registri_CMD3_16.TIME_Month_Year.MSB_Byte = 12;
+            MODBUS.Registri_CMD3_16.TIME_Month_Year.LSB_Byte = 30; MODBUS.Registri_CMD3_16.TIME_Hour_GMT.MSB_Byte = 18;
+            MODBUS.Registri_CMD3_16.TIME_Minute_Second.MSB_Byte = 5; MODBUS.Registri_CMD3_16.TIME_Minute_Second.LSB_Byte = 0;
+            Assert.True(MODBUS.write_fc16(1206, 1209, 3));
+            Assert.True(MODBUS.Read(4, 47, 51, 1));
+            Assert.Equal(new[] { 30, 12, 24, 18 }, new[] { (int)MODBUS.Registri_CMD4.YearMem.Reg_value, MODBUS.Registri_CMD4.MonthMem.Reg_value, MODBUS.Registri_CMD4.DayMem.Reg_value, MODBUS.Registri_CMD4.HourMem.Reg_value });
+        }
+
+        [Fact]
         public void SlaveSbagliatoNonRisponde()
         {
             byte slave = MODBUS.Slave_ID;
