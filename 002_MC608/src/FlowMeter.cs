@@ -243,7 +243,7 @@ namespace MC608
 
         public static class DATALOGGER
         {
-            public const int RIGHE_PACCHETTO = 10, BYTE_RIGA = 19;
+            public const int RIGHE_PACCHETTO = 100, BYTE_RIGA = 19;      // FC20 (firmware 3 e successivi): dieci blocchi da dieci righe
             public static byte[] data_pack_M25P32_485 = new byte[3 + RIGHE_PACCHETTO * BYTE_RIGA + 2];
             public static ushort Pagina_FlashInUso = 9999;                    // 9999 = memoria vuota
             public static byte GetMemoryModel;

@@ -391,12 +391,12 @@ namespace MC608
             }
 
             /// <summary>
-            /// Richiesta di dieci righe del datalogger dalla riga indicata (firmware 3 e successivi)
+            /// Richiesta di dieci blocchi da dieci righe del datalogger dal blocco indicato (firmware 3 e successivi)
             /// </summary>
-            public static void SendFc20(byte address, ushort riga)
+            public static void SendFc20(byte address, ushort blocco)
             {
                 if (!sp.IsOpen) { modbusStatus = "Port not open"; return; }
-                Invia(Trama(address, 20, 7, 6, 0xFF, 0xFF, (byte)(riga >> 8), (byte)riga, 0, 10));
+                Invia(Trama(address, 20, 7, 6, 0xFF, 0xFF, (byte)(blocco >> 8), (byte)blocco, 0, 10));
             }
         }
 

@@ -156,10 +156,63 @@ namespace MC608Simulatore
                     for (int i = 0; i < q; i++) Scrivi((ushort)(a + i), (ushort)((t[7 + 2 * i] << 8) | t[8 + 2 * i]));
                     r.AddRange(new[] { t[2], t[3], t[4], t[5] });
                     return ConCRC(r);
+                case 20:
+                    return Datalog(t[0], (ushort)((t[4] << 8) | t[5]), (ushort)((t[6] << 8) | t[7]));
                 default:
                     return Eccezione(t, 1);
             }
         }
+
+        #region DATALOG
+        public const ushort IR_ULTIMA_RIGA = 57, HR_PAGINA = 1130, RIGHE_PAGINA = 27, BYTE_RIGA = 19;
+        public static readonly DateTime InizioLog = new DateTime(2026, 12, 1, 0, 0, 0);
+
+        /// <summary>
+        /// Le righe registrate (Input 57-58): una ogni quarto d'ora dall'inizio, portata che sale e
+        /// scende, totale che cresce, batteria 10 V, scheda 23 °C
+        /// </summary>
+        public int Righe { get { return (Input[IR_ULTIMA_RIGA] << 16) | Input[IR_ULTIMA_RIGA + 1]; } }
+
+        public byte[] Riga(int i)
+        {
+            byte[] r = new byte[BYTE_RIGA];
+            if (i >= Righe) return r;
+            DateTime t = InizioLog.AddMinutes(15 * i);
+            int anno = t.Year - 2000;
+            r[0] = (byte)(t.Hour | (t.Minute & 7) << 5);
+            r[1] = (byte)((t.Minute >> 3) | t.Day << 3);
+            r[2] = (byte)(t.Month | (anno & 0x0F) << 4);
+            r[3] = (byte)(anno >> 4);
+            BitConverter.GetBytes((float)(35 + 20 * Math.Sin(i / 10.0))).CopyTo(r, 4);
+            BitConverter.GetBytes((float)(i * 8.75 * 10000)).CopyTo(r, 8);
+            BitConverter.GetBytes(0f).CopyTo(r, 12);
+            r[16] = 137; r[17] = 42; r[18] = 0;
+            return r;
+        }
+
+        /// <summary>
+        /// FC20: file 0xFFFF = dieci blocchi da dieci righe dal blocco indicato (firmware 3 e oltre),
+        /// altrimenti la pagina indicata da 27 righe (533 byte)
+        /// </summary>
+        private byte[] Datalog(byte slave, ushort file, ushort record)
+        {
+            List<byte> r = new List<byte>();
+            if (file == 0xFFFF)
+            {
+                r.AddRange(new byte[] { slave, 20, 100 });
+                for (int i = 0; i < 100; i++) r.AddRange(Riga(record * 10 + i));
+            }
+            else
+            {
+                int prima = file * RIGHE_PAGINA, n = Math.Max(0, Math.Min(RIGHE_PAGINA, Righe - prima));
+                r.AddRange(new byte[] { (byte)(n > 0 ? 1 : 0), (byte)Math.Max(0, n - 1) });
+                r.AddRange(new byte[11]);
+                for (int i = 0; i < RIGHE_PAGINA; i++) r.AddRange(Riga(prima + i));
+                while (r.Count < 531) r.Add(0);
+            }
+            return ConCRC(r);
+        }
+        #endregion
 
         private static byte[] Eccezione(byte[] t, byte codice)
         {
@@ -187,6 +240,7 @@ namespace MC608Simulatore
                 if ((cmd == 15 || cmd == 35) && (psw == 86 || psw == 85)) ScriviFloat(IR_PARZ_P, 0);
                 if ((cmd == 25 || cmd == 35) && (psw == 86 || psw == 85)) ScriviFloat(IR_PARZ_N, 0);
                 if (cmd == 35 && psw == 85) { ScriviFloat(IR_TOT_P, 0); ScriviFloat(IR_TOT_N, 0); }
+                if (cmd == 89 && psw == 127) { Input[IR_ULTIMA_RIGA] = Input[IR_ULTIMA_RIGA + 1] = 0; Holding[HR_PAGINA] = 9999; }
             }
             if (reg == REG_SIMULAZIONE)
             {

@@ -75,6 +75,22 @@ namespace MC608.Tests
         }
 
         [Fact]
+        public void RigheDelDatalogDecodificate()
+        {
+            FlowMeter.DATALOGGER.Crea_array_datalogger();
+            byte[] pacchetto = FlowMeter.DATALOGGER.data_pack_M25P32_485;
+            MODBUS.COM_modbus.SendFc20(1, 0);                                       // blocchi 0..9: righe 0..99
+            for (int i = 0; i < 50 && MODBUS.COM_modbus.sp.BytesToRead < pacchetto.Length; i++) System.Threading.Thread.Sleep(100);
+            MODBUS.COM_modbus.sp.Read(pacchetto, 0, MODBUS.COM_modbus.sp.BytesToRead);
+            Assert.True(MODBUS.COM_modbus.CheckResponse(pacchetto));
+            FlowMeter.DATALOGGER.Decodifica_dati(0);
+            Assert.Equal(new DateTime(2026, 12, 1, 2, 15, 0), FlowMeter.DATALOGGER.Time[9]);   // una riga ogni 15 minuti
+            Assert.Equal(35f, FlowMeter.DATALOGGER.Portata[0]);
+            Assert.Equal(10f, FlowMeter.DATALOGGER.Vbatt[9]);                       // grezzo 137: (137 - 10) / 12.705
+            Assert.Equal(23f, FlowMeter.DATALOGGER.TempPCB[9]);                     // grezzo 42: 42 * 1.953125 - 59
+        }
+
+        [Fact]
         public void SlaveSbagliatoNonRisponde()
         {
             byte slave = MODBUS.Slave_ID;
