@@ -89,3 +89,41 @@ namespace MC608.Tests
         }
     }
 }
+
+namespace MC608.Tests
+{
+    public class NomeFirmwareTests
+    {
+        /// <summary>
+        /// BootLoader.Avvia su un thread suo; i messaggi che mostra si leggono e si chiudono da qui
+        /// </summary>
+        private static string Avvia(string file)
+        {
+            System.Reflection.MethodInfo avvia = typeof(WebUpdateService).Assembly.GetType("MC608.BootLoader").GetMethod("Avvia");
+            string messaggi = "";
+            System.Threading.Thread t = new System.Threading.Thread(() => avvia.Invoke(null, new object[] { file, "COM1", "AVVIO", true }));
+            t.SetApartmentState(System.Threading.ApartmentState.STA);
+            t.Start();
+            while (!t.Join(200))
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                {
+                    System.Reflection.FieldInfo testo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    if (testo != null && !messaggi.Contains((string)testo.GetValue(f))) messaggi += testo.GetValue(f) + ";";
+                    f.BeginInvoke(new System.Action(f.Close));
+                }
+            return messaggi;
+        }
+
+        [Fact]
+        public void FileFirmwareConNomeSbagliatoRifiutato()
+        {
+            FlowMeter.Reset();
+            FlowMeter.Release_HW.Versione = 6; FlowMeter.Release_FW.Versione = 3; FlowMeter.Release_FW.Revisione = 40;
+            Assert.Equal("Firmware error not for MC608;", Avvia("/tmp/FW608.6.3.41.hex"));
+            Assert.Equal("Release HW error;", Avvia("/tmp/MC608.5.3.41.hex"));
+            Assert.Equal("Downgrade not permitted, Version error;", Avvia("/tmp/MC608.6.2.99.hex"));
+            Assert.Equal("Downgrade not permitted, Revision error;", Avvia("/tmp/MC608.6.3.39.hex"));
+            Assert.Equal("", Avvia("/tmp/MC608.6.3.41.hex"));                   // nome giusto: nessun rifiuto, si va ad aprire la porta
+        }
+    }
+}
