@@ -223,7 +223,7 @@ namespace MC608Simulatore
         #region COMPORTAMENTO
         // registri input (vedi MODBUS.cs): portata, %, totalizzatori, fondo scala, orologio
         public const ushort IR_PORTATA = 24, IR_VELOCITA = 26, IR_PERC = 28, IR_PARZ_P = 30, IR_PARZ_N = 32, IR_TOT_P = 34, IR_TOT_N = 36, IR_FS = 40;
-        public const ushort REG_SIMULAZIONE = 1667, REG_OROLOGIO = 1206;
+        public const ushort REG_SIMULAZIONE = 1667, REG_OROLOGIO = 1206, HR_FONDO_SCALA = 1060;
         private TimeSpan scartoOrologio = TimeSpan.Zero;
         private float[] misuraReale;
 
@@ -250,6 +250,12 @@ namespace MC608Simulatore
                 ScriviFloat(IR_PORTATA, psw == 144 ? LeggiFloat(IR_FS) * perc / 100 : misuraReale[0]);
                 ScriviFloat(IR_VELOCITA, psw == 144 ? misuraReale[1] * perc / Math.Max(1, misuraReale[2]) : misuraReale[1]);
                 ScriviFloat(IR_PERC, perc);
+            }
+            if (reg == HR_FONDO_SCALA + 1)
+            {
+                // nuovo fondo scala (m3/h): lo rileggono il fondo scala scalato e la percentuale
+                Input[IR_FS] = Holding[HR_FONDO_SCALA]; Input[IR_FS + 1] = Holding[HR_FONDO_SCALA + 1];
+                if (LeggiFloat(IR_FS) > 0) ScriviFloat(IR_PERC, LeggiFloat(IR_PORTATA) * 100 / LeggiFloat(IR_FS));
             }
             if (reg == REG_OROLOGIO + 3)
             {
