@@ -110,13 +110,11 @@ namespace MC608
             public static Registro Portata_UT = new Registro(1065);
             public static Registro Portata_TB = new Registro(1066);
             public static Registro Totalizzatori_UT = new Registro(1067);
-            public static Registro AllPort_Min = new Registro(1068);
-            public static Registro AllPort_Max = new Registro(1069);
             public static Registro Impulsi_Volume_ml = new Registro(1070, 1071);
             public static Registro Impulsi_Durata_ms = new Registro(1072);
             public static Registro Impulsi_UT = new Registro(1073);
-            public static Registro LCD_Contrasto = new Registro(1080);
-            public static Registro LCD_Light = new Registro(1081);
+            public static Registro LCD_Contrasto_Light = new Registro(1080);     // LSB contrasto, MSB retroilluminazione
+            public static Registro Allarmi_Portata = new Registro(1081);         // LSB allarme minimo, MSB allarme massimo
             public static Registro LCD_BCK_Timeout = new Registro(1082);
             public static Registro Filtri_Average = new Registro(1100);
             public static Registro Filtri_CutOff = new Registro(1101);

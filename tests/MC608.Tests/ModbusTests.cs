@@ -34,11 +34,15 @@ namespace MC608.Tests
             float volume = FlowMeter.Impulsi.Volume_ml + 500;
             FlowMeter.Impulsi.Volume_ml = volume;
             FlowMeter.Lingua_Indice = 2;
-            Assert.True(MODBUS.write_fc16(1070, 1073, 3) && MODBUS.write_fc16(1110, 1111, 3));
+            FlowMeter.Inst.AllPort_Min = 20; FlowMeter.LCD.Light = 60;
+            // gli intervalli che scrive main.ParametriWrite
+            Assert.True(MODBUS.write_fc16(1060, 1063, 3) && MODBUS.write_fc16(1065, 1067, 3) && MODBUS.write_fc16(1070, 1073, 3) &&
+                        MODBUS.write_fc16(1080, 1082, 3) && MODBUS.write_fc16(1110, 1111, 3));
             FlowMeter.Reset();
             Assert.True(MODBUS.Read(3, 1000, 1111, 3));
             Assert.Equal(volume, FlowMeter.Impulsi.Volume_ml);
             Assert.Equal(2, FlowMeter.Lingua_Indice);
+            Assert.Equal(new[] { 20, 90, 60, 50 }, new[] { (int)FlowMeter.Inst.AllPort_Min, FlowMeter.Inst.AllPort_Max, FlowMeter.LCD.Light, FlowMeter.LCD.Contrasto });
         }
 
         [Fact]
@@ -61,6 +65,10 @@ namespace MC608.Tests
             Assert.True(MODBUS.Read(4, 24, 65, 1));
             Assert.Equal(0f, MODBUS.Registri_CMD4.PPAccScaled.Float_Modbus);
             Assert.Equal(10f, MODBUS.Registri_CMD4.TPAccScaled.Float_Modbus);      // il totale resta
+            FlowMeter.ResetTotP = FlowMeter.ResetTotP_key;                        // pannello 4-20 mA: RES TOT+
+            Assert.True(MODBUS.write_fc16(1146, 1146, 3));
+            Assert.True(MODBUS.Read(4, 24, 65, 1));
+            Assert.Equal(0f, MODBUS.Registri_CMD4.TPAccScaled.Float_Modbus);
             MODBUS.Comandi.ENABLE_SIMUL.Valore = 100;
             Assert.True(MODBUS.SendCMD(MODBUS.Comandi.ENABLE_SIMUL, 3));
             Assert.True(MODBUS.Read(4, 24, 65, 1));
