@@ -46,7 +46,7 @@ namespace MC608
         private static void F(int a, float v) { BitConverter.GetBytes(v).CopyTo(Parametri_EE_byte, a); }
         private static uint L(int a) { return BitConverter.ToUInt32(Parametri_EE_byte, a); }
         private static void L(int a, uint v) { BitConverter.GetBytes(v).CopyTo(Parametri_EE_byte, a); }
-        private static string S(int a, int n) { return Encoding.ASCII.GetString(Parametri_EE_byte, a, n).Replace('\0', ' ').TrimEnd(); }
+        private static string S(int a, int n) { return Encoding.ASCII.GetString(Parametri_EE_byte, a, n).Replace('\0', ' '); }     // lunghezza fissa, completata con spazi
         private static void S(int a, int n, string v)
         {
             byte[] b = Encoding.ASCII.GetBytes((v ?? "").PadRight(n));
@@ -116,7 +116,7 @@ namespace MC608
         public static class Sensore
         {
             public static string Modello { get { return S(38, 12); } set { S(38, 12, value); } }
-            public static string Matricola { get { return S(50, 12); } set { S(50, 12, value); } }
+            public static string Matricola { get { return S(50, 8); } set { S(50, 8, value); } }
             public static ushort Diametro { get { return W(62); } set { W(62, value); } }
             public static bool Tubo_vuoto { get { return Parametri_EE_byte[64] != 0; } set { Parametri_EE_byte[64] = (byte)(value ? 1 : 0); } }
             public static bool Inserzione { get { return Parametri_EE_byte[65] != 0; } set { Parametri_EE_byte[65] = (byte)(value ? 1 : 0); } }

@@ -73,7 +73,7 @@ namespace MC608
                 {
                     char[] c = new char[Parole.Length * 2];
                     for (int i = 0; i < Parole.Length; i++) { c[2 * i] = (char)(Parole[i] >> 8); c[2 * i + 1] = (char)(Parole[i] & 0xFF); }
-                    return new string(c).Replace('\0', ' ').TrimEnd();
+                    return new string(c).Replace('\0', ' ');
                 }
                 set
                 {
@@ -100,7 +100,7 @@ namespace MC608
             public static Registro Logo = new Registro(1018);
             public static Registro Convertitore = new Registro(1028, 1029);      // numero di serie del convertitore
             public static Registro Sensore = new Registro(1030, 1035);           // modello del sensore (12 caratteri)
-            public static Registro Sensore_matricola = new Registro(1036, 1041);
+            public static Registro Sensore_matricola = new Registro(1036, 1039);  // matricola del sensore (8 caratteri)
             public static Registro Diametro_sensore = new Registro(1042);
             public static Registro Tuo_Vuoto = new Registro(1043);
             public static Registro Inserzione = new Registro(1198);

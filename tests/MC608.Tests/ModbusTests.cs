@@ -22,7 +22,8 @@ namespace MC608.Tests
             Assert.True(MODBUS.Read(3, 1000, 1111, 3), MODBUS.COM_modbus.modbusStatus);
             Assert.Equal("3.40", FlowMeter.Release_FW.Release_name);
             Assert.Equal(123456u, FlowMeter.Convertitore.SN_Converitore);
-            Assert.Equal("MAG50", FlowMeter.Sensore.Modello);
+            Assert.Equal("MAG50       ", FlowMeter.Sensore.Modello);                // 12 caratteri, come li confronta AccoppiamentoSensore
+            Assert.Equal("S12345  ", FlowMeter.Sensore.Matricola);
             Assert.Equal(70f, FlowMeter.Portata.Full_Scale_M3h);
             Assert.Equal("m3/h", FlowMeter.Portata.UT_Name + FlowMeter.Portata.TB_Name);
         }
