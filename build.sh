@@ -30,6 +30,8 @@ case "${1:-}" in
         build
         source stubs/avvia.sh
         cd 002_MC608/bin/Release
+        # cartella dati della postazione di taratura (C:\Garvavan\Dati\ nel codice; Mono la cerca qui)
+        mkdir -p "C:/Garvavan/Dati"
         if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono MC608.exe; else mono MC608.exe; fi
         ;;
     *)

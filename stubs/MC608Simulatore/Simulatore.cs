@@ -153,8 +153,6 @@ namespace MC608Simulatore
                     return ConCRC(r);
                 case 16:
                     int q = (t[4] << 8) | t[5];
-                    // ogni scrittura di parametri conta come una modifica della EEPROM (FC4 43)
-                    if (a < REG_COMANDO || a > REG_SIMULAZIONE) Input[REG_EECHANGE]++;
                     for (int i = 0; i < q; i++) Scrivi((ushort)(a + i), (ushort)((t[7 + 2 * i] << 8) | t[8 + 2 * i]));
                     r.AddRange(new[] { t[2], t[3], t[4], t[5] });
                     return ConCRC(r);
@@ -244,8 +242,8 @@ namespace MC608Simulatore
                 if (cmd == 35 && psw == 85) { ScriviFloat(IR_TOT_P, 0); ScriviFloat(IR_TOT_N, 0); }
                 if (cmd == 89 && psw == 127) { Input[IR_ULTIMA_RIGA] = Input[IR_ULTIMA_RIGA + 1] = 0; Holding[HR_PAGINA] = 9999; }
             }
-            // 4-20 mA / HART: reset con la chiave (1145 stato errore e modifiche, 1146-1147 totalizzatori)
-            if (reg == 1145 && v == 0xA5A5) Input[REG_ERRORE] = Input[REG_EECHANGE] = 0;
+            // 4-20 mA / HART: reset con la chiave (1145 stato errore, 1146-1147 totalizzatori)
+            if (reg == 1145 && v == 0xA5A5) Input[REG_ERRORE] = 0;
             if (reg == 1146 && v == 0x5A5A) ScriviFloat(IR_TOT_P, 0);
             if (reg == 1147 && v == 0x5AA5) ScriviFloat(IR_TOT_N, 0);
             if (reg == REG_SIMULAZIONE)

@@ -71,5 +71,20 @@ namespace MC608.Tests
             Assert.Equal(new[] { "SW;Esportazione", "SN Converitore;BDL;", "000102;BDL1001;", "000203;BDL1002;" }, righe);
             System.IO.File.Delete(file);
         }
+
+        [Fact]
+        public void LayoutDelCsvDelDatalog()
+        {
+            // main.bt_SalvaLog: intestazione, nomi delle colonne e righe, senza separatore finale; DBNull resta vuoto
+            System.Data.DataTable log = new System.Data.DataTable();
+            log.Columns.Add("Row"); log.Columns.Add("Flow m3/h"); log.Columns.Add("Error");
+            log.Rows.Add("0", "35", "--");
+            log.Rows.Add("1", null, "E1");
+            string file = System.IO.Path.GetTempFileName();
+            main finestra = (main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(main));   // il metodo non usa i controlli
+            finestra.CreateCSVFile("DataLogger\tMC608\n", log, file, '\t');
+            Assert.Equal(new[] { "DataLogger\tMC608", "Row\tFlow m3/h\tError", "0\t35\t--", "1\t\tE1" }, System.IO.File.ReadAllLines(file));
+            System.IO.File.Delete(file);
+        }
     }
 }
