@@ -105,7 +105,7 @@ namespace MC608.Tests
             t.SetApartmentState(System.Threading.ApartmentState.STA);
             t.Start();
             while (!t.Join(200))
-                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))   // copia: il thread del messaggio la cambia
                 {
                     System.Reflection.FieldInfo testo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     if (testo != null && !messaggi.Contains((string)testo.GetValue(f))) messaggi += testo.GetValue(f) + ";";
