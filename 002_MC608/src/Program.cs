@@ -13,6 +13,9 @@ namespace MC608
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Sotto Mono File.Exists non converte la barra rovesciata di un percorso relativo: la
+            // cartella dati della postazione di taratura si passa con '/'
+            if (System.IO.Path.DirectorySeparatorChar == '/') Form_Taratura.Cartella_Dati_Loc = Form_Taratura.Cartella_Dati_Loc.Replace('\\', '/');
             Application.Run(new main());
         }
     }
