@@ -47,6 +47,30 @@ namespace MC608.Tests
         }
 
         [Fact]
+        public void FiltriEFondoScala()
+        {
+            // main.write_filtri e CambioFS: filtri 1100-1105, fondo scala 1060-1061 dopo l'abilitazione 1666
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            FlowMeter.Filtri.Damping = 9; FlowMeter.Filtri.CutOff = 3;
+            FlowMeter.Portata.Full_Scale_M3h = 140;
+            try
+            {
+                Assert.True(MODBUS.write_fc16(1100, 1105, 3));
+                Assert.True(MODBUS.CMD_MC608(1666, 133, 214, 3) && MODBUS.write_fc16(1060, 1061, 3));
+                FlowMeter.Reset();
+                Assert.True(MODBUS.Read(3, 1100, 1109, 3) && MODBUS.Read(4, 24, 65, 1));
+                Assert.Equal(new[] { 9, 3 }, new[] { (int)FlowMeter.Filtri.Damping, FlowMeter.Filtri.CutOff });
+                Assert.Equal(140f, MODBUS.Registri_CMD4.fullscale_scalato.Float_Modbus);
+                Assert.Equal(25f, MODBUS.Registri_CMD4.Portata_perc.Float_Modbus);      // 35 m3/h su 140
+            }
+            finally
+            {
+                FlowMeter.Portata.Full_Scale_M3h = 70;
+                MODBUS.write_fc16(1060, 1061, 3);
+            }
+        }
+
+        [Fact]
         public void RegistriInputEComandi()
         {
             Assert.True(MODBUS.Read(4, 24, 65, 1));
