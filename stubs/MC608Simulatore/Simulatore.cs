@@ -20,7 +20,7 @@ namespace MC608Simulatore
         public readonly byte[] RAM = new byte[256];
         private DateTime fineZeroCal = DateTime.MinValue;
 
-        public const ushort REG_COMANDO = 1665, REG_MENUPOS = 52, REG_EECHANGE = 43, REG_ERRORE = 42, MENU_ZEROCAL = 134;
+        public const ushort REG_COMANDO = 1665, REG_MENUPOS = 52, REG_ERRORE = 42, MENU_ZEROCAL = 134;
 
         /// <summary>
         /// Righe "ee INDIRIZZO byte byte ...", "hr INDIRIZZO parola ...", "ir INDIRIZZO parola ...", "slave N"
