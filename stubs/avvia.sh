@@ -2,6 +2,7 @@
 # il convertitore MC608 simulato su due seriali virtuali (coppie di pty di socat):
 #  - Modbus (RS485 / IrCOM): /dev/ttyUSB0, il nome che SerialPort.GetPortNames() elenca;
 #  - IrDA: COM3 nella cartella di MC608.exe (sotto Mono la porta "COM3" è un file della cartella di lavoro).
+# La scatola di test del sensore del verificatore su /dev/ttyUSB1 (stato dal file $SCATOLA_STATO, se c'è).
 # Lo stato iniziale del convertitore è stubs/MC608Simulatore/convertitore.txt.
 SIM_EXE=$ROOT/stubs/MC608Simulatore/bin/Release/MC608Simulatore.exe
 SIM_DATI=$ROOT/stubs/MC608Simulatore/convertitore.txt
@@ -10,7 +11,9 @@ BIN=$ROOT/002_MC608/bin/Release
 STANDIN_PID=""
 socat pty,raw,echo=0,link=/dev/ttyUSB0 pty,raw,echo=0,link=$SIM_DIR/modbus & STANDIN_PID="$STANDIN_PID $!"
 socat pty,raw,echo=0,link=$BIN/COM3 pty,raw,echo=0,link=$SIM_DIR/irda & STANDIN_PID="$STANDIN_PID $!"
-for i in $(seq 50); do [ -e $SIM_DIR/modbus ] && [ -e $SIM_DIR/irda ] && break; sleep 0.1; done
+socat pty,raw,echo=0,link=/dev/ttyUSB1 pty,raw,echo=0,link=$SIM_DIR/scatola & STANDIN_PID="$STANDIN_PID $!"
+for i in $(seq 50); do [ -e $SIM_DIR/modbus ] && [ -e $SIM_DIR/irda ] && [ -e $SIM_DIR/scatola ] && break; sleep 0.1; done
+python3 $ROOT/stubs/ScatolaTestSensore/scatola.py $SIM_DIR/scatola "${SCATOLA_STATO:-}" & STANDIN_PID="$STANDIN_PID $!"
 mono "$SIM_EXE" $SIM_DIR/modbus "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
 mono "$SIM_EXE" $SIM_DIR/irda "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
 trap 'kill $STANDIN_PID 2>/dev/null; rm -f $BIN/COM3' EXIT

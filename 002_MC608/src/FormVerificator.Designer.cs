@@ -296,6 +296,7 @@ namespace MC608
             // bt_ESCI
             // 
             this.bt_ESCI.Location = new System.Drawing.Point(996, 608);
+            this.bt_ESCI.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.bt_ESCI.Name = "bt_ESCI";
             this.bt_ESCI.Size = new System.Drawing.Size(112, 34);
             this.bt_ESCI.Text = "ESCI";
