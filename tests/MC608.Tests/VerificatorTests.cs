@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MC608.VERIFICATOR;
+using Xunit;
+using Esito = MC608.VERIFICATOR.RisultatiTest.Esito;
+
+namespace MC608.Tests
+{
+    /// <summary>
+    /// La scatola di test del sensore (stubs/ScatolaTestSensore) all'altro capo di una coppia di pty di socat
+    /// </summary>
+    public class ScatolaSimulata : IDisposable
+    {
+        public readonly string Porta, Stato;
+        private readonly Process socat, scatola;
+
+        public ScatolaSimulata()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "scatola_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(cartella);
+            Porta = Path.Combine(cartella, "ttyFV");
+            Stato = Path.Combine(cartella, "stato.txt");
+            string lato = Path.Combine(cartella, "ttySB");
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Porta + " pty,raw,echo=0,link=" + lato) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(Porta) && File.Exists(lato)); i++) Thread.Sleep(100);
+            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ScatolaTestSensore/scatola.py"));
+            scatola = Process.Start(new ProcessStartInfo("python3", script + " " + lato + " " + Stato) { UseShellExecute = false });
+            Thread.Sleep(500);
+        }
+
+        public void Dispose()
+        {
+            foreach (Process p in new[] { scatola, socat }) { try { p.Kill(); p.WaitForExit(); } catch (Exception) { } }
+        }
+    }
+
+    public class VerificatorTests : IClassFixture<ScatolaSimulata>
+    {
+        private readonly ScatolaSimulata scatola;
+        public VerificatorTests(ScatolaSimulata s) { scatola = s; }
+
+        private static object Campo(object o, string nome) { return o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+
+        /// <summary>
+        /// Test a secco come lo avvia il pulsante: comando di avvio, stato letto dal timer, risultati e limiti
+        /// </summary>
+        private static void TestSecco(FormVerificator f)
+        {
+            f.GetType().GetMethod("StartTestSensor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+            System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)Campo(f, "timer_CheckStatus");
+            Assert.True(timer.Enabled);                                      // avvio confermato dalla scatola
+            for (int i = 0; i < 100 && timer.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+        }
+
+        [Fact]
+        public void TestSensoreASeccoConLaScatola()
+        {
+            File.WriteAllText(scatola.Stato, "durata=0.5\n");
+            FormVerificator f = new FormVerificator(false);        // non mostrata: il suo Shown avvierebbe l'intera partenza
+            SerialPort sp = (SerialPort)Campo(f, "serialPort_TestSensore");
+            try
+            {
+                sp.PortName = scatola.Porta;
+                sp.Open();
+                Assert.True((bool)f.GetType().GetMethod("PingHWTestSensore", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+
+                TestSecco(f);
+                Assert.Equal(50f, RisultatiTest.Sensore.R_Coil);
+                Assert.Equal(Esito.PASS_Verify, RisultatiTest.Sensore.Esito);
+
+                File.WriteAllText(scatola.Stato, "durata=0.5\nrl_ab=250\n");         // bobina fuori dai limiti (20-200)
+                TestSecco(f);
+                Assert.Equal(Esito.FAIL, RisultatiTest.Sensore.RL_AB);
+                Assert.Equal("FAIL", ((Label)Campo(f, "lb_ResTestSensore")).Text);
+            }
+            finally { sp.Close(); f.Dispose(); }
+        }
+    }
+
+    public class SBprotocolTests
+    {
+        [Fact]
+        public void TramaControllata()
+        {
+            byte[] t = SBprotocol.Trama(1, SBprotocol.CMD.Ping, 7);
+            Assert.True(SBprotocol.DataRX_buf(t));
+            Assert.Equal((byte)SBprotocol.CMD.Ping, SBprotocol.CMD_rx);
+            Assert.Equal(7, SBprotocol.DataRX[4]);
+            t[4] = 8;                                                          // dato cambiato: CRC sbagliato
+            Assert.False(SBprotocol.DataRX_buf(t));
+            Assert.False(SBprotocol.DataRX_buf(new byte[] { 0x02, 1, 3, 32, 0, 0, 0 }));   // più corta della lunghezza dichiarata
+        }
+    }
+}
