@@ -14,8 +14,12 @@ socat pty,raw,echo=0,link=$BIN/COM3 pty,raw,echo=0,link=$SIM_DIR/irda & STANDIN_
 socat pty,raw,echo=0,link=/dev/ttyUSB1 pty,raw,echo=0,link=$SIM_DIR/scatola & STANDIN_PID="$STANDIN_PID $!"
 for i in $(seq 50); do [ -e $SIM_DIR/modbus ] && [ -e $SIM_DIR/irda ] && [ -e $SIM_DIR/scatola ] && break; sleep 0.1; done
 python3 $ROOT/stubs/ScatolaTestSensore/scatola.py $SIM_DIR/scatola "${SCATOLA_STATO:-}" & STANDIN_PID="$STANDIN_PID $!"
+# il banco di collaudo/verificatore: il convertitore Modbus e la scheda USB-4702 simulata si scambiano
+# le uscite in questa cartella (stubs/MC608Simulatore, region BANCO)
+export MC608_BANCO=$SIM_DIR/banco
+mkdir -p $MC608_BANCO
 mono "$SIM_EXE" $SIM_DIR/modbus "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
-mono "$SIM_EXE" $SIM_DIR/irda "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
+MC608_BANCO= mono "$SIM_EXE" $SIM_DIR/irda "$SIM_DATI" & STANDIN_PID="$STANDIN_PID $!"
 trap 'kill $STANDIN_PID 2>/dev/null; rm -f $BIN/COM3' EXIT
 # Mono SerialPort sui pty: la libreria che risponde alle ioctl dei segnali modem
 export LD_PRELOAD=$SHIM

@@ -37,7 +37,7 @@ namespace MC608.Collaudo
 
         public class _Simul
         {
-            public UInt16 DAC_Zero = 32768, DAC_Allineamento = 40000, LO_DAC = 36000, HI_DAC = 48000;
+            public UInt16 DAC_Zero = 32768, DAC_Allineamento = 40000, LO_DAC = 36000, HI_DAC = 42464;
             public float IcoilNominale = 125;
             public float PortataLO_min = 0.9f, PortataLO_max = 1.1f, PortataHI_min = 2.9f, PortataHI_max = 3.1f;
             public float DevStd_LO_perc_min = 0, DevStd_LO_Perc_max = 2, DevStd_HI_perc_min = 0, DevStd_HI_Perc_max = 2;

@@ -2,7 +2,8 @@
 // che qui non c'è). Solo i membri chiamati dal progetto. La scheda è simulata in memoria da
 // SchedaSimulata: le uscite digitali rileggono quanto scritto, gli ingressi digitali e analogici
 // vengono dallo stato (impostabile da un test o dal file indicato dalla variabile d'ambiente
-// USB4702_STATO), le uscite analogiche sono conservate.
+// USB4702_STATO), le uscite analogiche sono conservate. Con la variabile MC608_BANCO (una cartella)
+// la scheda è cablata al convertitore simulato come sul banco: vedi SchedaSimulata.Banco.
 using System;
 using System.Globalization;
 using System.IO;
@@ -53,6 +54,46 @@ namespace Automation.BDaq
             if (!string.IsNullOrEmpty(file) && File.Exists(file)) CaricaDaFile(file);
             return Presente && descrizione == "USB-4702,BID#" + BID;
         }
+
+        #region BANCO
+        // Il banco (collaudo e verificatore): nella cartella MC608_BANCO la scheda scrive "daq" (uscite
+        // digitali e la parola del DAC seriale a 16 bit del banco: CS = uscita 4, CLK = DAC0, DIN = DAC1,
+        // bit più alto per primo) e legge "mc608", le uscite del convertitore simulato: gp_out (ingresso 6),
+        // freq (4), pulse (5 e 7), i420 (analogica 4, mA), icoil (6, mA), bck (2, V).
+        private static readonly string Banco = Environment.GetEnvironmentVariable("MC608_BANCO");
+        private static int parolaDAC, DAC16 = 32768;
+
+        internal static void UsciteCambiate(byte doPrima, double clkPrima)
+        {
+            if (string.IsNullOrEmpty(Banco)) return;
+            bool cs = (UsciteDigitali & 0x10) != 0;
+            if ((doPrima & 0x10) != 0 && !cs) parolaDAC = 0;
+            if (!cs && clkPrima < 2.5 && UsciteAnalogiche[0] >= 2.5) parolaDAC = (parolaDAC << 1 | (UsciteAnalogiche[1] >= 2.5 ? 1 : 0)) & 0xFFFF;
+            if ((doPrima & 0x10) == 0 && cs) DAC16 = parolaDAC;
+            string f = Path.Combine(Banco, "daq");
+            File.WriteAllText(f + ".tmp", "do=" + UsciteDigitali + "\ndac16=" + DAC16 + "\n");
+            File.Delete(f);
+            File.Move(f + ".tmp", f);
+        }
+
+        internal static void LeggiBanco()
+        {
+            if (string.IsNullOrEmpty(Banco)) return;
+            string[] righe;
+            try { righe = File.ReadAllLines(Path.Combine(Banco, "mc608")); }
+            catch (IOException) { return; }
+            foreach (string riga in righe)
+            {
+                string[] kv = riga.Split('=');
+                if (kv.Length != 2) continue;
+                double v = double.Parse(kv[1], CultureInfo.InvariantCulture);
+                int bit = kv[0] == "gp_out" ? 0x40 : kv[0] == "freq" ? 0x10 : kv[0] == "pulse" ? 0xA0 : 0;
+                if (bit != 0) IngressiDigitali = (byte)(v != 0 ? IngressiDigitali | bit : IngressiDigitali & ~bit);
+                int ch = kv[0] == "i420" ? 4 : kv[0] == "icoil" ? 6 : kv[0] == "bck" ? 2 : -1;
+                if (ch >= 0) { IngressiAnalogici[ch] = v; IngressiAnalogici[ch + 1] = 0; }
+            }
+        }
+        #endregion
 
         /// <summary>Valore letto sul canale: in differenziale i canali sono a coppie (0-1, 2-3, ...).</summary>
         internal static double Leggi(int ch)
@@ -129,10 +170,11 @@ namespace Automation.BDaq
         internal BDaqAi(BDaqDevice d) { dev = d; }
         public BDaqProperty Property = new BDaqProperty();
 
-        public ErrorCode Read(int channel, out double data) { data = SchedaSimulata.Leggi(channel); return dev.Stato(); }
+        public ErrorCode Read(int channel, out double data) { SchedaSimulata.LeggiBanco(); data = SchedaSimulata.Leggi(channel); return dev.Stato(); }
 
         public ErrorCode Read(int channelStart, int channelCount, double[] data)
         {
+            SchedaSimulata.LeggiBanco();
             for (int i = 0; i < channelCount; i++) data[i] = SchedaSimulata.Leggi(channelStart + i);
             return dev.Stato();
         }
@@ -146,7 +188,9 @@ namespace Automation.BDaq
         public ErrorCode Write(int channel, double data)
         {
             if (channel < 0 || channel > 1) return ErrorCode.ErrorParamOutOfRange;
+            double prima = SchedaSimulata.UsciteAnalogiche[0];
             SchedaSimulata.UsciteAnalogiche[channel] = data;
+            SchedaSimulata.UsciteCambiate(SchedaSimulata.UsciteDigitali, prima);
             return dev.Stato();
         }
     }
@@ -155,8 +199,16 @@ namespace Automation.BDaq
     {
         private readonly BDaqDevice dev;
         internal BDaqDio(BDaqDevice d) { dev = d; }
-        public ErrorCode DiRead(int port, out byte data) { data = SchedaSimulata.IngressiDigitali; return dev.Stato(); }
-        public ErrorCode DoWrite(int port, byte data) { ErrorCode e = dev.Stato(); if (e == ErrorCode.Success) SchedaSimulata.UsciteDigitali = data; return e; }
+        public ErrorCode DiRead(int port, out byte data) { SchedaSimulata.LeggiBanco(); data = SchedaSimulata.IngressiDigitali; return dev.Stato(); }
+        public ErrorCode DoWrite(int port, byte data)
+        {
+            ErrorCode e = dev.Stato();
+            if (e != ErrorCode.Success) return e;
+            byte prima = SchedaSimulata.UsciteDigitali;
+            SchedaSimulata.UsciteDigitali = data;
+            SchedaSimulata.UsciteCambiate(prima, SchedaSimulata.UsciteAnalogiche[0]);
+            return e;
+        }
         public ErrorCode DoRead(int port, out byte data) { data = SchedaSimulata.UsciteDigitali; return dev.Stato(); }
     }
 
@@ -206,6 +258,7 @@ namespace Automation.BDaq
         {
             if (buffer == null) return ErrorCode.ErrorFuncNotInited;
             State = ControlState.Running;
+            SchedaSimulata.LeggiBanco();
             new Thread(() =>
             {
                 for (int i = 0; i < buffer.Length; i++) buffer[i] = SchedaSimulata.Leggi(ScanChannel.ChannelStart + i % ScanChannel.ChannelCount);

@@ -2,6 +2,8 @@
 // registri Modbus e risponde alle trame che il programma manda sulla seriale virtuale: IrDA
 // (ping, lettura RAM/EEPROM, scrittura EEPROM/RAM) e Modbus RTU (FC3, FC4, FC16, FC20 e i
 // registri comando). Quello che una scrittura memorizza, la lettura seguente lo restituisce.
+// Con la variabile MC608_BANCO (una cartella) è cablato alla scheda USB-4702 simulata come sul banco
+// di collaudo e del verificatore (region BANCO).
 // Uso: MC608Simulatore.exe <dispositivo seriale> [file dati]   (file dati: convertitore.txt)
 using System;
 using System.Collections.Generic;
@@ -105,7 +107,10 @@ namespace MC608Simulatore
             lock (this)
             {
                 Aggiorna();
-                return t[0] == 0xBB ? IrDA(t) : Modbus(t);
+                if (!string.IsNullOrEmpty(Banco)) LeggiBanco();
+                byte[] r = t[0] == 0xBB ? IrDA(t) : Modbus(t);
+                if (!string.IsNullOrEmpty(Banco)) ScriviBanco();
+                return r;
             }
         }
 
@@ -255,6 +260,7 @@ namespace MC608Simulatore
                 ScriviFloat(IR_VELOCITA, psw == 144 ? misuraReale[1] * perc / Math.Max(1, misuraReale[2]) : misuraReale[1]);
                 ScriviFloat(IR_PERC, perc);
             }
+            if (!string.IsNullOrEmpty(Banco)) ComandoBanco(reg, cmd);
             if (reg == HR_FONDO_SCALA + 1)
             {
                 // nuovo fondo scala (m3/h): lo rileggono il fondo scala scalato e la percentuale
@@ -272,6 +278,60 @@ namespace MC608Simulatore
                 catch (ArgumentException) { }
             }
         }
+
+        #region BANCO
+        // Cartella condivisa con la scheda USB-4702 simulata (stubs/Automation.BDaq): da "daq" legge le
+        // uscite della scheda (uscita 6 = ingresso GP_IN, attivo basso; uscita 3 = tubo pieno) e la parola
+        // del DAC del banco, che in verifica è il segnale degli elettrodi: PUNTI_PER_M_S punti oltre
+        // 32768 per 1 m/s. In "mc608" scrive le sue uscite: GP_OUT, frequenza, impulsi (comando 1668:
+        // bit 0, 1, 2), corrente 4-20 mA dalla percentuale, corrente bobine (250 mA / codice del
+        // registro 1153 quando i comandi 1671/1672 la accendono, 16 e 17 le due polarità),
+        // retroilluminazione (comando 1669, 2 V al 100%).
+        private static readonly string Banco = Environment.GetEnvironmentVariable("MC608_BANCO");
+        public const float PUNTI_PER_M_S = 3232;
+        public const ushort IR_IO = 59, IR_TUBO_VUOTO = 75;
+        private bool tuboPieno = true, inVerifica;
+        private float velocitaReale;
+
+        private void LeggiBanco()
+        {
+            string[] righe;
+            try { righe = File.ReadAllLines(Path.Combine(Banco, "daq")); }
+            catch (IOException) { return; }
+            foreach (string riga in righe)
+            {
+                string[] kv = riga.Split('=');
+                if (kv.Length != 2) continue;
+                int v = int.Parse(kv[1]);
+                if (kv[0] == "do")
+                {
+                    Input[IR_IO] = (ushort)((v & 0x40) == 0 ? Input[IR_IO] | 0x20 : Input[IR_IO] & ~0x20);
+                    tuboPieno = (v & 0x08) != 0;
+                }
+                if (kv[0] == "dac16" && inVerifica) ScriviFloat(IR_VELOCITA, (v - 32768) / PUNTI_PER_M_S);
+            }
+        }
+
+        private void ScriviBanco()
+        {
+            int io = Holding[1668] & 0xFF, bobina = Holding[1671] & 0xFF | Holding[1672] & 0xFF;
+            float icoil = bobina == 16 || bobina == 17 ? 250f / Math.Max(1, Holding[1153] >> 8) : 0;
+            string f = Path.Combine(Banco, "mc608");
+            File.WriteAllText(f + ".tmp", string.Format(CultureInfo.InvariantCulture,
+                "gp_out={0}\nfreq={1}\npulse={2}\ni420={3}\nicoil={4}\nbck={5}\n",
+                io & 1, io >> 1 & 1, io >> 2 & 1, 4 + 16 * Math.Max(0, Math.Min(100, LeggiFloat(IR_PERC))) / 100, icoil, (Holding[1669] & 0xFF) * 0.02));
+            File.Delete(f);
+            File.Move(f + ".tmp", f);
+        }
+
+        private void ComandoBanco(ushort reg, byte cmd)
+        {
+            if (reg == 1668) Input[IR_IO] = (ushort)(Input[IR_IO] & ~0x1C0 | (cmd & 1) << 6 | (cmd >> 2 & 1) << 7 | (cmd >> 1 & 1) << 8);
+            if (reg == 1673) Input[IR_TUBO_VUOTO] = (ushort)(tuboPieno ? 0 : 1);
+            if (reg == 1674 && !inVerifica) { velocitaReale = LeggiFloat(IR_VELOCITA); inVerifica = true; }
+            if (reg == 1675 && inVerifica) { ScriviFloat(IR_VELOCITA, velocitaReale); inVerifica = false; }
+        }
+        #endregion
 
         /// <summary>
         /// Stato che cambia col tempo: la calibrazione dello zero finisce dopo qualche secondo,

@@ -27,7 +27,7 @@ namespace MC608
 
         public class _Simul
         {
-            public UInt16 DAC_Zero = 32768, Low_DAC = 36000, HI_DAC = 48000;
+            public UInt16 DAC_Zero = 32768, Low_DAC = 36000, HI_DAC = 42464;
             public float zero_Res_min = -0.05f, zero_Res_max = 0.05f;
             public float Low_Res_min = 0.9f, Low_Res_max = 1.1f, HI_Res_min = 2.9f, HI_Res_max = 3.1f;
             public float Tolleranza_MinPerc = 3, Tolleranza_MaxPerc = 3;

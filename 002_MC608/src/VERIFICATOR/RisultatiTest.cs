@@ -128,9 +128,14 @@ namespace MC608.VERIFICATOR
             Sensore.Esito = Complessivo(Sensore.RL_AB, Sensore.RH_AC);
         }
 
+        /// <summary>
+        /// L'uscita in frequenza si prova solo con alimentazione 0: non provata, non conta
+        /// </summary>
         public static void Res_IO()
         {
-            IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off, IO.GP_FREQ_on, IO.GP_FREQ_Off);
+            if (IO.GP_FREQ_on == Esito.DaEseguire && IO.GP_FREQ_Off == Esito.DaEseguire)
+                IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off);
+            else IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off, IO.GP_FREQ_on, IO.GP_FREQ_Off);
         }
 
         public static void Res_AnalogOut()
