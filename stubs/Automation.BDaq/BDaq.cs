@@ -60,7 +60,7 @@ namespace Automation.BDaq
         // digitali e la parola del DAC seriale a 16 bit del banco: CS = uscita 4, CLK = DAC0, DIN = DAC1,
         // bit più alto per primo) e legge "mc608", le uscite del convertitore simulato: gp_out (ingresso 6),
         // freq (4), pulse (5 e 7), i420 (analogica 4, mA), icoil (6, mA), bck (2, V).
-        private static readonly string Banco = Environment.GetEnvironmentVariable("MC608_BANCO");
+        private static string Banco { get { return Environment.GetEnvironmentVariable("MC608_BANCO"); } }
         private static int parolaDAC, DAC16 = 32768;
 
         internal static void UsciteCambiate(byte doPrima, double clkPrima)

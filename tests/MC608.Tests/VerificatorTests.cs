@@ -97,3 +97,80 @@ namespace MC608.Tests
         }
     }
 }
+
+namespace MC608.Tests
+{
+    /// <summary>
+    /// Il banco del verificatore: il convertitore simulato e la scheda USB-4702 simulata cablati nella cartella MC608_BANCO
+    /// </summary>
+    public class BancoSimulato : IDisposable
+    {
+        public readonly ConvertitoreSimulato Convertitore;
+
+        public BancoSimulato()
+        {
+            string banco = Path.Combine(Path.GetTempPath(), "banco_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(banco);
+            Environment.SetEnvironmentVariable("MC608_BANCO", banco);          // lo eredita anche il processo del simulatore
+            Convertitore = new ConvertitoreSimulato();
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MC608_BANCO", null);
+            Convertitore.Dispose();
+        }
+    }
+
+    [Collection("USB4702")]
+    public class BancoVerificatorTests : IClassFixture<BancoSimulato>
+    {
+        private readonly BancoSimulato banco;
+        public BancoVerificatorTests(BancoSimulato b) { banco = b; }
+
+        private static object Esegui(FormVerificator f, string metodo) { return f.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(f, null); }
+
+        /// <summary>
+        /// Prove 4-20 mA e simulazione di portata come le avviano i pulsanti, con la lettura di fondo del convertitore
+        /// </summary>
+        [Fact]
+        public void Prove4_20mAESimulazioneSulBanco()
+        {
+            Automation.BDaq.SchedaSimulata.Presente = true;
+            Automation.BDaq.SchedaSimulata.UsciteDigitali = 0;
+            FlowMeter.Reset();
+            MODBUS.Reset();
+            FlowMeter.COM_connesso = banco.Convertitore.Porta;
+            FlowMeter.Slave_ID = 1;
+            Exception errore = null;
+            Thread t = new Thread(() =>
+            {
+                FormVerificator f = new FormVerificator(true);
+                try
+                {
+                    IntPtr finestra = f.Handle;                                 // la lettura di fondo aggiorna la finestra con Invoke
+                    Assert.True((bool)Esegui(f, "ConnettiVERIFICATOR"));
+                    Esegui(f, "ConnettiMC608");
+                    Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+                    f.GetType().GetField("ModoForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Enum.Parse(f.GetType().GetNestedType("StatoForm", BindingFlags.NonPublic | BindingFlags.Public), "SulCampoNoRef"));
+
+                    Esegui(f, "StartTest_4_20mA");
+                    Assert.Equal(12f, RisultatiTest.AnOut.I_12mA_read, 2);
+                    Assert.Equal(Esito.PASS_Verify, RisultatiTest.AnOut.Esito);
+
+                    Esegui(f, "simulazione");
+                    Assert.Equal(1f, RisultatiTest.Simulazione.LO_read, 2);       // il DAC del banco a 36000 punti
+                    Assert.Equal(3f, RisultatiTest.Simulazione.Hi_read, 2);
+                    Assert.Equal(Esito.PASS_Verify, RisultatiTest.Simulazione.EmptyPype);   // uscita 3 spenta: tubo vuoto
+                    Assert.Equal(Esito.PASS_Verify, RisultatiTest.Simulazione.Esito);
+                }
+                catch (Exception e) { errore = e; }
+                finally { f.Close(); f.Dispose(); }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (errore != null) throw new Exception(errore.ToString());
+        }
+    }
+}
