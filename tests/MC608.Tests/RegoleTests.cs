@@ -34,6 +34,19 @@ namespace MC608.Tests
             RisultatiTest.Res_Sensor_Dry();
             Assert.Equal(Esito.DaEseguire, RisultatiTest.Sensore.Esito);      // a secco servono gli elettrodi
         }
+
+        [Fact]
+        public void IOConFrequenzaNonProvata()
+        {
+            RisultatiTest.Init_IO();
+            RisultatiTest.IO.GP_IN_on = RisultatiTest.IO.GP_IN_off = RisultatiTest.IO.GP_OUT_on = RisultatiTest.IO.GP_OUT_off = Esito.PASS_Verify;
+            RisultatiTest.IO.GP_PULSE_on = RisultatiTest.IO.GP_PULSE_off = Esito.PASS_Verify;
+            RisultatiTest.Res_IO();
+            Assert.Equal(Esito.PASS_Verify, RisultatiTest.IO.Esito);          // alimentazione diversa da 0: frequenza non provata
+            RisultatiTest.IO.GP_FREQ_Off = Esito.PASS_Verify; RisultatiTest.IO.GP_FREQ_on = Esito.FAIL;
+            RisultatiTest.Res_IO();
+            Assert.Equal(Esito.FAIL, RisultatiTest.IO.Esito);
+        }
     }
 
     public class FirmwareTests
