@@ -185,7 +185,7 @@ namespace MC608
             public static Registro PNAccScaled = new Registro(32, 33);
             public static Registro TPAccScaled = new Registro(34, 35);
             public static Registro TNAccScaled = new Registro(36, 37);
-            public static Registro TempPcbScaled = new Registro(38, 39);
+            public static Registro TempPcbScaled = new Registro(62, 63);
             public static Registro fullscale_scalato = new Registro(40, 41);
             public static Registro ErrorState = new Registro(42);
             public static Registro GetEEPromChange = new Registro(43);
@@ -204,9 +204,9 @@ namespace MC608
             public static Registro Digital_IO = new Registro(59);
             public static Registro Volt_PCB = new Registro(60);
             public static Registro Volt_DCDC = new Registro(61);
-            public static Registro res_Offset_KA_Align = new Registro(72);
-            public static Registro res_AlignOffset = new Registro(73, 74);
-            public static Registro res_EmptyPipeCk = new Registro(75);
+            public static Registro res_Offset_KA_Align = new Registro(73);         // letto da solo (73) e in 73-78
+            public static Registro res_AlignOffset = new Registro(74, 75);
+            public static Registro res_EmptyPipeCk = new Registro(76);
         }
 
         private static List<Registro> Tabella(Type t)

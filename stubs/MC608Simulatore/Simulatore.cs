@@ -260,6 +260,9 @@ namespace MC608Simulatore
                 ScriviFloat(IR_VELOCITA, psw == 144 ? misuraReale[1] * perc / Math.Max(1, misuraReale[2]) : misuraReale[1]);
                 ScriviFloat(IR_PERC, perc);
             }
+            // collaudo: prova dell'offset (1678) e allineamento di KA (1677) riusciti, esito in Input 73 (LSB, MSB)
+            if (reg == 1678) Input[73] = (ushort)(Input[73] & 0xFF00 | 1);
+            if (reg == 1677) Input[73] = (ushort)(Input[73] & 0x00FF | 0x100);
             if (!string.IsNullOrEmpty(Banco)) ComandoBanco(reg, cmd);
             if (reg == HR_FONDO_SCALA + 1)
             {
@@ -289,7 +292,7 @@ namespace MC608Simulatore
         // retroilluminazione (comando 1669, 2 V al 100%).
         private static readonly string Banco = Environment.GetEnvironmentVariable("MC608_BANCO");
         public const float PUNTI_PER_M_S = 3232;
-        public const ushort IR_IO = 59, IR_TUBO_VUOTO = 75;
+        public const ushort IR_IO = 59, IR_TUBO_VUOTO = 76;
         private bool tuboPieno = true, inVerifica;
         private float velocitaReale;
 
