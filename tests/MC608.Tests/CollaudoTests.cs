@@ -51,6 +51,8 @@ namespace MC608.Tests
                     }
                     timer.Stop();
                     testo = ((RichTextBox)Campo("richTextBox_step").GetValue(s)).Text;
+                    daq.PollingEnable = false;                                  // l'ultima lettura finisce prima di chiudere la scheda
+                    for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
                     daq.Close();
                 }
                 catch (Exception e) { errore = e; }

@@ -165,7 +165,12 @@ namespace MC608.Tests
                     Assert.Equal(Esito.PASS_Verify, RisultatiTest.Simulazione.Esito);
                 }
                 catch (Exception e) { errore = e; }
-                finally { f.Close(); f.Dispose(); }
+                finally
+                {
+                    ((USB4702Control.USB4702_)f.GetType().GetField("usB4702_1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PollingEnable = false;
+                    for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                    f.Close(); f.Dispose();
+                }
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
