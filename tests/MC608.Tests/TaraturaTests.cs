@@ -1,0 +1,156 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace MC608.Tests
+{
+    /// <summary>
+    /// La finestra di taratura (Form_Taratura) contro il convertitore simulato, con la cartella della postazione in una cartella temporanea
+    /// </summary>
+    public class TaraturaTests : IClassFixture<ConvertitoreSimulato>
+    {
+        private readonly string stazione, cartellaBDL;
+
+        public TaraturaTests(ConvertitoreSimulato c)
+        {
+            FlowMeter.Reset();
+            MODBUS.Reset();
+            MODBUS.Slave_ID = 1;
+            if (!MODBUS.COM_modbus.sp.IsOpen) Assert.True(MODBUS.Open(c.Porta, 9600));
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            FlowMeter.Tipo_Connessione = FlowMeter.Comunicazione.Connesso_ModBus;      // connesso dalla finestra principale
+            stazione = Path.Combine(Path.GetTempPath(), "taratura_" + Path.GetRandomFileName());
+            cartellaBDL = Path.Combine(stazione, "BDL");
+            Directory.CreateDirectory(cartellaBDL);
+            ConfigApplication config = new ConfigApplication();
+            config.PercorsiFile.report_GarvavanServer_Path = Path.Combine(stazione, "MC608_Report.mdb");
+            config.PercorsiFile.Cartella_BDL = cartellaBDL;
+            config.PercorsiFile.file_SN = Path.Combine(stazione, "MC608_Serial.txt");
+            config.PercorsiFile.file_FW = Path.Combine(stazione, "FW_MC608_Version.txt");
+            config.PercorsiFile.file_FW_ByCliente = Path.Combine(stazione, "FW_MC608_ByCliente.txt");
+            config.PercorsiFile.file_report = Path.Combine(stazione, "MC608_Report.csv");
+            config.PercorsiFile.file_predisp = Path.Combine(stazione, "Cert_Conv.txt");
+            using (StreamWriter w = new StreamWriter(Path.Combine(stazione, Form_Taratura.ConfigSerial_Path)))
+                new XmlSerializer(typeof(ConfigApplication)).Serialize(w, config);
+            Form_Taratura.Directory_SoftWare_Collaudo = stazione;
+            Form_Taratura.Cartella_Dati_Loc = stazione + "/";
+        }
+
+        private static T C<T>(Form_Taratura f, string nome) { return (T)typeof(Form_Taratura).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+        private static void Esegui(Form_Taratura f, string metodo) { typeof(Form_Taratura).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, metodo.EndsWith("_Click") ? new object[] { null, EventArgs.Empty } : null); }
+
+        /// <summary>
+        /// La finestra su un thread suo; i messaggi che mostra si leggono e si chiudono da qui
+        /// </summary>
+        private static List<string> Finestra(Action<Form_Taratura> prova)
+        {
+            List<string> messaggi = new List<string>();
+            Exception errore = null;
+            Thread t = new Thread(() =>
+            {
+                Form_Taratura f = null;
+                try
+                {
+                    f = new Form_Taratura(null);
+                    f.Show();                                                   // PerformClick vuole i pulsanti visibili
+                    prova(f);
+                }
+                catch (Exception e) { errore = e; }
+                finally { if (f != null) { C<System.Windows.Forms.Timer>(f, "timer_flow").Stop(); C<System.Windows.Forms.Timer>(f, "timer_ck_file_Tar").Stop(); f.Dispose(); } }
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            while (!t.Join(200))
+                foreach (Form m in new ArrayList(Application.OpenForms))
+                {
+                    FieldInfo testo = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (testo == null) continue;
+                    if (!messaggi.Contains((string)testo.GetValue(m))) messaggi.Add((string)testo.GetValue(m));
+                    m.BeginInvoke(new Action(m.Close));
+                }
+            if (errore != null) throw new Exception(errore.ToString());
+            return messaggi;
+        }
+
+        private string BDL(string nome, bool cliente)
+        {
+            string file = Path.Combine(cartellaBDL, nome);
+            File.WriteAllText(file, "BDL;COMMESSA\nSENSORE;MAG 50;S777;PN16;50;4\nCONVERTITORE;MC 608A;MC608-001\nLIN;1;1\nLIN;2;2\n"
+                + (cliente ? "CLIENTE;ACME SPA;C001;RACI;ITAL;METRICA\n" : ""));
+            return file;
+        }
+
+        [Fact]
+        public void CommessaBDLCaricataEAlimentazioneControllata()
+        {
+            string completo = BDL("COMM1.csv", true), vecchio = BDL("COMM2.csv", false);
+            List<string> messaggi = Finestra(f =>
+            {
+                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(completo));
+                Esegui(f, "Leggi_file_BDL");
+                Assert.Equal("MAG 50", C<TextBox>(f, "tb_MOD_Sensore").Text);
+                Assert.Equal("MC608-001", C<Label>(f, "lb_matricola_CONV").Text);
+                Assert.True(C<CheckBox>(f, "checkBox_TuboVuoto").Checked);
+                Assert.Equal("C001", C<TextBox>(f, "tB_CodiceCliente").Text);
+                Assert.Equal(2, C<ComboBox>(f, "cB_logo").SelectedIndex);         // RACI
+                Assert.Equal(1, C<ComboBox>(f, "cB_Lingua").SelectedIndex);       // ITAL
+                Assert.Equal("50", C<TextBox>(f, "tB_volume_imp_finale").Text);   // DN 50 metrico
+                Assert.True(C<RadioButton>(f, "radioButton_Alimentata").Checked); // MC 608A e convertitore alimentato
+
+                // file senza la riga del cliente: valori di default, cliente in salmone
+                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(vecchio));
+                Esegui(f, "Leggi_file_BDL");
+                Assert.Equal(System.Drawing.Color.LightSalmon, C<TextBox>(f, "tb_cliente").BackColor);
+                Assert.Equal("1000", C<TextBox>(f, "tB_volume_imp_finale").Text);
+            });
+            Assert.Empty(messaggi);
+        }
+
+        [Fact]
+        public void KAScrittoERifiutatoOltre10()
+        {
+            List<string> messaggi = Finestra(f =>
+            {
+                C<TextBox>(f, "tB_KA1_PLC").Text = "12";
+                Esegui(f, "bt_Scrivi_KA1_PLC_Click");
+                C<TextBox>(f, "tB_KA1_PLC").Text = "1.02";
+                Esegui(f, "bt_Scrivi_KA1_PLC_Click");
+            });
+            Assert.Equal(new[] { "Valore troppo alto >10!", "KA scritto correttamente" }, messaggi.ToArray());
+            FlowMeter.Taratura.KA1_main = 0;
+            Assert.True(MODBUS.Read(3, 1164, 1165, 3));
+            Assert.Equal(1.02f, FlowMeter.Taratura.KA1_main, 3);
+        }
+    
+        /// <summary>
+        /// Modo automatico: il PLC scrive Tar.csv (START, poi TEST con un KA nuovo), la finestra risponde in Interface.csv
+        /// </summary>
+        [Fact]
+        public void ModoAutomaticoDaTarAInterface()
+        {
+            BDL("COMM1.csv", true);
+            string tar = Path.Combine(stazione, "Tar.csv"), risposta = Path.Combine(stazione, "Interface.csv");
+            List<string> messaggi = Finestra(f =>
+            {
+                File.WriteAllText(tar, "COMM1.csv;M;START;1.0;500;2500000;0;20.5;22.0\n");
+                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Contains("COMM1.csv;Garvavan;START;", File.ReadAllText(risposta));
+                Assert.Contains(";INIT_OK;", File.ReadAllText(risposta));
+                Assert.Equal("22.0", C<Label>(f, "lb_tempTarat").Text);              // temperatura dei sistemi dal file
+
+                File.WriteAllText(tar, "COMM1.csv;M;TEST;1.05;500;2500000;0;20.5;22.0\n");
+                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Contains(";KA_MOD;", File.ReadAllText(risposta));
+            });
+            Assert.Empty(messaggi);
+            Assert.True(MODBUS.Read(3, 1164, 1165, 3));
+            Assert.Equal(1.05f, FlowMeter.Taratura.KA1_main, 3);
+        }
+    }
+}
