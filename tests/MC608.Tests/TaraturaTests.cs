@@ -147,10 +147,33 @@ namespace MC608.Tests
                 File.WriteAllText(tar, "COMM1.csv;M;TEST;1.05;500;2500000;0;20.5;22.0\n");
                 typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.Contains(";KA_MOD;", File.ReadAllText(risposta));
+                Assert.True(MODBUS.Read(3, 1164, 1165, 3));
+                Assert.Equal(1.05f, FlowMeter.Taratura.KA1_main, 3);
+
+                // END: i KA finali dal file MultiKA (KA principale e KA 2 con la sua soglia), poi i default di fine taratura
+                C<TextBox>(f, "txtB_Operatore").Text = "Mario";
+                File.WriteAllText(Path.Combine(stazione, "MultiKA.csv"), "COMM1.csv;M\n1;0;1.10\n2;2.5;1.21\n");
+                File.WriteAllText(tar, "COMM1.csv;M;END;1.05;500;2500000;0;20.5;22.0\n");
+                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                typeof(Form_Taratura).GetMethod("timer_read_MultiKA_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Contains(";OK;", File.ReadAllText(risposta));
             });
             Assert.Empty(messaggi);
-            Assert.True(MODBUS.Read(3, 1164, 1165, 3));
-            Assert.Equal(1.05f, FlowMeter.Taratura.KA1_main, 3);
+            Assert.True(MODBUS.Read(3, 1164, 1195, 3));
+            Assert.Equal(1.10f, FlowMeter.Taratura.KA1_main, 3);
+            Assert.Equal(1.10f, FlowMeter.Taratura.KA_2, 3);                    // 1.21 / 1.10
+            Assert.Equal(25, FlowMeter.Taratura.KA_2_soglia);                   // 2.5 per 10
+
+            DataBase.MC608_ReportDataSetTableAdapters.ReportTaraturaTableAdapter a = new DataBase.MC608_ReportDataSetTableAdapters.ReportTaraturaTableAdapter();
+            Global.SetMC608ReportConnection(Path.Combine(stazione, "MC608_Report.mdb"), ref a);
+            DataBase.MC608_ReportDataSet ds = new DataBase.MC608_ReportDataSet();
+            Assert.Equal(1, a.Fill(ds.ReportTaratura));
+            Assert.Equal("COMM1.csv", ds.ReportTaratura[0].BDL);
+            Assert.Equal(1.10f, ds.ReportTaratura[0].KA_main, 3);
+            Assert.Contains("123456\tMC608-001\tS777", File.ReadAllText(Path.Combine(stazione, "Cert_Conv_BCK.txt")));   // riga del certificato
+            Assert.True(MODBUS.Read(4, 34, 58, 3));
+            Assert.Equal(0f, MODBUS.Registri_CMD4.TPAccScaled.Float_Modbus);    // contatori azzerati
+            Assert.Equal(0u, MODBUS.Registri_CMD4.Last_Row_Datalog.Long32_Modbus); // datalog cancellato
         }
     }
 }
