@@ -110,6 +110,17 @@ namespace MC608.Tests
                 Assert.Equal("1000", C<TextBox>(f, "tB_volume_imp_finale").Text);
             });
             Assert.Empty(messaggi);
+
+            // riga del sensore senza diametro: il messaggio del codice
+            string senzaDN = Path.Combine(cartellaBDL, "COMM3.csv");
+            File.WriteAllText(senzaDN, File.ReadAllText(completo).Replace("PN16;50;4", "PN16;;4"));
+            messaggi = Finestra(f =>
+            {
+                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(senzaDN));
+                Esegui(f, "Leggi_file_BDL");
+                Assert.Equal(System.Drawing.Color.LightSalmon, C<TextBox>(f, "tB_diametro").BackColor);
+            });
+            Assert.Equal(new[] { "Diametro Mancante !" }, messaggi.ToArray());
         }
 
         [Fact]
