@@ -71,6 +71,7 @@ namespace Automation.BDaq
             if (!cs && clkPrima < 2.5 && UsciteAnalogiche[0] >= 2.5) parolaDAC = (parolaDAC << 1 | (UsciteAnalogiche[1] >= 2.5 ? 1 : 0)) & 0xFFFF;
             if ((doPrima & 0x10) == 0 && cs) DAC16 = parolaDAC;
             string f = Path.Combine(Banco, "daq");
+            if (UsciteDigitali == doPrima && File.Exists(f)) return;   // il convertitore vede solo uscite e parola già chiusa da CS
             File.WriteAllText(f + ".tmp", "do=" + UsciteDigitali + "\ndac16=" + DAC16 + "\n");
             File.Delete(f);
             File.Move(f + ".tmp", f);

@@ -295,6 +295,7 @@ namespace MC608Simulatore
         public const ushort IR_IO = 59, IR_TUBO_VUOTO = 76;
         private bool tuboPieno = true, inVerifica;
         private float velocitaReale;
+        private string usciteScritte;
 
         private void LeggiBanco()
         {
@@ -319,10 +320,13 @@ namespace MC608Simulatore
         {
             int io = Holding[1668] & 0xFF, bobina = Holding[1671] & 0xFF | Holding[1672] & 0xFF;
             float icoil = bobina == 16 || bobina == 17 ? 250f / Math.Max(1, Holding[1153] >> 8) : 0;
-            string f = Path.Combine(Banco, "mc608");
-            File.WriteAllText(f + ".tmp", string.Format(CultureInfo.InvariantCulture,
+            string uscite = string.Format(CultureInfo.InvariantCulture,
                 "gp_out={0}\nfreq={1}\npulse={2}\ni420={3}\nicoil={4}\nbck={5}\n",
-                io & 1, io >> 1 & 1, io >> 2 & 1, 4 + 16 * Math.Max(0, Math.Min(100, LeggiFloat(IR_PERC))) / 100, icoil, (Holding[1669] & 0xFF) * 0.02));
+                io & 1, io >> 1 & 1, io >> 2 & 1, 4 + 16 * Math.Max(0, Math.Min(100, LeggiFloat(IR_PERC))) / 100, icoil, (Holding[1669] & 0xFF) * 0.02);
+            if (uscite == usciteScritte) return;
+            usciteScritte = uscite;
+            string f = Path.Combine(Banco, "mc608");
+            File.WriteAllText(f + ".tmp", uscite);
             File.Delete(f);
             File.Move(f + ".tmp", f);
         }

@@ -133,9 +133,8 @@ namespace MC608.VERIFICATOR
         /// </summary>
         public static void Res_IO()
         {
-            if (IO.GP_FREQ_on == Esito.DaEseguire && IO.GP_FREQ_Off == Esito.DaEseguire)
-                IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off);
-            else IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off, IO.GP_FREQ_on, IO.GP_FREQ_Off);
+            Esito frequenza = IO.GP_FREQ_on == Esito.DaEseguire && IO.GP_FREQ_Off == Esito.DaEseguire ? Esito.PASS_Verify : Complessivo(IO.GP_FREQ_on, IO.GP_FREQ_Off);
+            IO.Esito = Complessivo(IO.GP_IN_on, IO.GP_IN_off, IO.GP_OUT_on, IO.GP_OUT_off, IO.GP_PULSE_on, IO.GP_PULSE_off, frequenza);
         }
 
         public static void Res_AnalogOut()
