@@ -25,8 +25,7 @@ namespace MC608.Tests
         private static string Esegui(byte da, byte fine, bool riparazione, Action<StepTest> prima = null)
         {
             string testo = null;
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            Assert.Empty(ThreadUI.Esegui(() =>
             {
                 StepTest s = new StepTest();
                 try
@@ -55,13 +54,8 @@ namespace MC608.Tests
                     for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
                     daq.Close();
                 }
-                catch (Exception e) { errore = e; }
                 finally { s.Dispose(); }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null) throw new Exception(errore.ToString());
+            }));
             return testo;
         }
 

@@ -113,18 +113,7 @@ namespace MC608.Tests
         private static string Avvia(string file)
         {
             System.Reflection.MethodInfo avvia = typeof(WebUpdateService).Assembly.GetType("MC608.BootLoader").GetMethod("Avvia");
-            string messaggi = "";
-            System.Threading.Thread t = new System.Threading.Thread(() => avvia.Invoke(null, new object[] { file, "COM1", "AVVIO", true }));
-            t.SetApartmentState(System.Threading.ApartmentState.STA);
-            t.Start();
-            while (!t.Join(200))
-                foreach (System.Windows.Forms.Form f in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))   // copia: il thread del messaggio la cambia
-                {
-                    System.Reflection.FieldInfo testo = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    if (testo != null && !messaggi.Contains((string)testo.GetValue(f))) messaggi += testo.GetValue(f) + ";";
-                    f.BeginInvoke(new System.Action(f.Close));
-                }
-            return messaggi;
+            return string.Concat(ThreadUI.Esegui(() => avvia.Invoke(null, new object[] { file, "COM1", "AVVIO", true })).ConvertAll(m => m + ";"));
         }
 
         [Fact]

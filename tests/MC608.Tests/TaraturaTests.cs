@@ -46,36 +46,20 @@ namespace MC608.Tests
         private static void Esegui(Form_Taratura f, string metodo) { typeof(Form_Taratura).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, metodo.EndsWith("_Click") ? new object[] { null, EventArgs.Empty } : null); }
 
         /// <summary>
-        /// La finestra su un thread suo; i messaggi che mostra si leggono e si chiudono da qui
+        /// La finestra su un thread suo (ThreadUI); restituisce i messaggi che ha mostrato
         /// </summary>
         private static List<string> Finestra(Action<Form_Taratura> prova)
         {
-            List<string> messaggi = new List<string>();
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            return ThreadUI.Esegui(() =>
             {
-                Form_Taratura f = null;
+                Form_Taratura f = new Form_Taratura(null);
                 try
                 {
-                    f = new Form_Taratura(null);
                     f.Show();                                                   // PerformClick vuole i pulsanti visibili
                     prova(f);
                 }
-                catch (Exception e) { errore = e; }
-                finally { if (f != null) { C<System.Windows.Forms.Timer>(f, "timer_flow").Stop(); C<System.Windows.Forms.Timer>(f, "timer_ck_file_Tar").Stop(); f.Dispose(); } }
+                finally { C<System.Windows.Forms.Timer>(f, "timer_flow").Stop(); C<System.Windows.Forms.Timer>(f, "timer_ck_file_Tar").Stop(); f.Dispose(); }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            while (!t.Join(200))
-                foreach (Form m in new ArrayList(Application.OpenForms))
-                {
-                    FieldInfo testo = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (testo == null) continue;
-                    if (!messaggi.Contains((string)testo.GetValue(m))) messaggi.Add((string)testo.GetValue(m));
-                    m.BeginInvoke(new Action(m.Close));
-                }
-            if (errore != null) throw new Exception(errore.ToString());
-            return messaggi;
         }
 
         private string BDL(string nome, bool cliente)

@@ -21,21 +21,15 @@ namespace MC608.Tests
         }
 
         /// <summary>
-        /// Il controllo vive su un thread suo: WinForms vi installa il proprio SynchronizationContext,
-        /// che sul thread di xunit bloccherebbe la fine del test.
+        /// Il controllo vive su un thread suo (ThreadUI)
         /// </summary>
         private void SuThreadUI(Action prova)
         {
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            ThreadUI.Esegui(() =>
             {
                 scheda = new USB4702_();
-                try { prova(); } catch (Exception e) { errore = e; } finally { scheda.Close(); }
+                try { prova(); } finally { scheda.Close(); }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null) throw new Exception(errore.Message, errore);
         }
 
         private void Apri()

@@ -142,8 +142,7 @@ namespace MC608.Tests
             MODBUS.Reset();
             FlowMeter.COM_connesso = banco.Convertitore.Porta;
             FlowMeter.Slave_ID = 1;
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            Assert.Empty(ThreadUI.Esegui(() =>
             {
                 FormVerificator f = new FormVerificator(true);
                 try
@@ -164,18 +163,13 @@ namespace MC608.Tests
                     Assert.Equal(Esito.PASS_Verify, RisultatiTest.Simulazione.EmptyPype);   // uscita 3 spenta: tubo vuoto
                     Assert.Equal(Esito.PASS_Verify, RisultatiTest.Simulazione.Esito);
                 }
-                catch (Exception e) { errore = e; }
                 finally
                 {
                     ((USB4702Control.USB4702_)f.GetType().GetField("usB4702_1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PollingEnable = false;
                     for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
                     f.Close(); f.Dispose();
                 }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null) throw new Exception(errore.ToString());
+            }));
         }
     }
 }
