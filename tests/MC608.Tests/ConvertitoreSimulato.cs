@@ -20,12 +20,21 @@ namespace MC608.Tests
             Directory.CreateDirectory(cartella);
             Porta = Path.Combine(cartella, "ttyMC608");
             string lato = Path.Combine(cartella, "ttySIM");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Porta + " pty,raw,echo=0,link=" + lato) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !(File.Exists(Porta) && File.Exists(lato)); i++) Thread.Sleep(100);
+            socat = CoppiaPty(Porta, lato);
             string bin = AppDomain.CurrentDomain.BaseDirectory;          // non la copia shadow di xunit
             simulatore = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "MC608Simulatore.exe") + "\" " + lato + " \"" + Path.Combine(bin, "convertitore.txt") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             simulatore.StandardOutput.ReadLine();      // pronto quando ha aperto la linea
+        }
+
+        /// <summary>
+        /// Una coppia di pty di socat con i due capi ai nomi indicati, pronta quando esistono entrambi
+        /// </summary>
+        public static Process CoppiaPty(string porta, string lato)
+        {
+            Process p = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + porta + " pty,raw,echo=0,link=" + lato) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(porta) && File.Exists(lato)); i++) Thread.Sleep(100);
+            return p;
         }
 
         public void Dispose()

@@ -26,8 +26,7 @@ namespace MC608.Tests
             Porta = Path.Combine(cartella, "ttyFV");
             Stato = Path.Combine(cartella, "stato.txt");
             string lato = Path.Combine(cartella, "ttySB");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Porta + " pty,raw,echo=0,link=" + lato) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !(File.Exists(Porta) && File.Exists(lato)); i++) Thread.Sleep(100);
+            socat = ConvertitoreSimulato.CoppiaPty(Porta, lato);
             string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ScatolaTestSensore/scatola.py"));
             scatola = Process.Start(new ProcessStartInfo("python3", script + " " + lato + " " + Stato) { UseShellExecute = false });
             Thread.Sleep(500);
