@@ -12,7 +12,7 @@ namespace MC608
     {
         public enum Comunicazione { Non_Connesso = 0, Connesso_IrDA = 1, Connesso_ModBus = 2, Connessione_persa = 3 }
         public enum Funzionamento { Alimentata = 1, Batterie = 2, Ricaricabile = 3 }
-        public enum PowerLineMode { Hz50 = 50, Hz60 = 60 }
+        public enum PowerLineMode { Alimentata = 1, Batterie = 2 }      // valori di PowerModeValue
         [Flags]
         public enum ErrorCode : byte
         {
@@ -22,7 +22,7 @@ namespace MC608
         /// <summary>
         /// Registri holding letti per indirizzo
         /// </summary>
-        public enum RegAdd : ushort { Power_On_OffSet = 1140, EEPage = 1130, VolumeImp = 1070, kalign = 1194 }
+        public enum RegAdd : ushort { Power_On_OffSet = 1160, EEPage = 1130, VolumeImp = 1070, kalign = 1194 }
 
         public static Comunicazione Tipo_Connessione = Comunicazione.Non_Connesso;
         public static string COM_connesso = "";
@@ -83,8 +83,9 @@ namespace MC608
 
         public static class Inst
         {
-            public static object[] UT_Disponibili = { "ml", "cl", "dl", "l", "dal", "hl", "m3", "Ml", "gal", "kgal", "ft3", "af" };
-            public static object[] TB_Disponibili = { "/s", "/min", "/h", "/d" };
+            // UT0..UT13 e TB0..TB4 (UT.resx, TB.resx): la taratura sceglie m3 7, l 4, gal 11, /min 2, /h 3
+            public static object[] UT_Disponibili = { "cm3", "ml", "cl", "dl", "l", "dal", "hl", "m3", "Ml", "in3", "ft3", "gal", "kgal", "af" };
+            public static object[] TB_Disponibili = { "---", "/s", "/min", "/h", "/d" };
             public static bool cks_OK = true;
             public static byte AllPort_Min { get { return Parametri_EE_byte[200]; } set { Parametri_EE_byte[200] = value; } }
             public static byte AllPort_Max { get { return Parametri_EE_byte[201]; } set { Parametri_EE_byte[201] = value; } }
@@ -296,20 +297,20 @@ namespace MC608
         private static string Nome(object[] elenco, int i) { return i < elenco.Length ? elenco[i].ToString() : "?"; }
 
         /// <summary>
-        /// Unità di volume in un m3 (ml, cl, dl, l, dal, hl, m3, Ml, gal, kgal, ft3, af)
+        /// Unità di volume in un m3 (cm3, ml, cl, dl, l, dal, hl, m3, Ml, in3, ft3, gal, kgal, af)
         /// </summary>
         private static float Scala_Volume(int ut)
         {
-            float[] s = { 1000000f, 100000f, 10000f, 1000f, 100f, 10f, 1f, 0.001f, 264.172f, 0.264172f, 35.3147f, 0.000810713f };
+            float[] s = { 1000000f, 1000000f, 100000f, 10000f, 1000f, 100f, 10f, 1f, 0.001f, 61023.7f, 35.3147f, 264.172f, 0.264172f, 0.000810713f };
             return ut < s.Length ? s[ut] : 1f;
         }
 
         /// <summary>
-        /// Secondi nella base tempi (/s, /min, /h, /d)
+        /// Secondi nella base tempi (---, /s, /min, /h, /d); senza base tempi il fondo scala resta all'ora
         /// </summary>
         private static float Scala_Tempo(int tb)
         {
-            float[] s = { 1f, 60f, 3600f, 86400f };
+            float[] s = { 3600f, 1f, 60f, 3600f, 86400f };
             return tb < s.Length ? s[tb] : 3600f;
         }
         #endregion
@@ -408,9 +409,18 @@ namespace MC608
             P(MODBUS.Registri_CMD3_16.PowerMode, () => (ushort)(PowerModeValue | (EN_Ricaricabile << 8)), v => { PowerModeValue = (byte)v; EN_Ricaricabile = (byte)(v >> 8); }),
             P(MODBUS.Registri_CMD3_16.Slave_ID, () => Slave_ID, v => Slave_ID = (byte)v),
             P(MODBUS.Registri_CMD3_16.Logo, () => Logo.Logo_Indice, v => Logo.Logo_Indice = (byte)v),
-            new Mappa(MODBUS.Registri_CMD3_16.Convertitore,
-                () => Convertitore.SN_Converitore = MODBUS.Registri_CMD3_16.Convertitore.Long32_Modbus,
-                () => MODBUS.Registri_CMD3_16.Convertitore.Long32_Modbus = Convertitore.SN_Converitore),
+            new Mappa(MODBUS.Registri_CMD3_16.SN_Convertitore,
+                () => Convertitore.SN_Converitore = MODBUS.Registri_CMD3_16.SN_Convertitore.Long32_Modbus,
+                () => MODBUS.Registri_CMD3_16.SN_Convertitore.Long32_Modbus = Convertitore.SN_Converitore),
+            T(MODBUS.Registri_CMD3_16.Convertitore, () => Convertitore.Modello, v => Convertitore.Modello = v),
+            T(MODBUS.Registri_CMD3_16.Convertitore_matricola, () => Convertitore.Matricola, v => Convertitore.Matricola = v),
+            T(MODBUS.Registri_CMD3_16.Data_Calibrazione, () => Taratura.Data_Calibrazione, v => Taratura.Data_Calibrazione = v),
+            T(MODBUS.Registri_CMD3_16.Sensore_note, () => Sensore.Note, v => Sensore.Note = v),
+            P(MODBUS.Registri_CMD3_16.Espansione_EXP1, () => ESPANSIONI.EXP1, v => ESPANSIONI.EXP1 = (byte)v),
+            new Mappa(MODBUS.Registri_CMD3_16.COIL_ON_1_WAIT,
+                () => { ushort[] w = MODBUS.Registri_CMD3_16.COIL_ON_1_WAIT.Parole; Bobine.Coil_on1 = w[0]; Bobine.Coil_on2 = w[1]; Bobine.Coil_Off = w[2]; },
+                () => { ushort[] w = MODBUS.Registri_CMD3_16.COIL_ON_1_WAIT.Parole; w[0] = Bobine.Coil_on1; w[1] = Bobine.Coil_on2; w[2] = Bobine.Coil_Off; }),
+            P(MODBUS.Registri_CMD3_16.T_INV_WAIT, () => Bobine.Coil_Pause_Inv, v => Bobine.Coil_Pause_Inv = v),
             T(MODBUS.Registri_CMD3_16.Sensore, () => Sensore.Modello, v => Sensore.Modello = v),
             T(MODBUS.Registri_CMD3_16.Sensore_matricola, () => Sensore.Matricola, v => Sensore.Matricola = v),
             P(MODBUS.Registri_CMD3_16.Diametro_sensore, () => Sensore.Diametro, v => Sensore.Diametro = v),

@@ -93,20 +93,27 @@ namespace MC608
             public static Registro Release_MDB = new Registro(1002);
             public static Registro IrVersion = new Registro(1003);
             public static Registro Reverse_Modbus = new Registro(1004);
-            public static Registro PowerMode = new Registro(1005);
             public static Registro Slave_ID = new Registro(1006);
             public static Registro BaudRate = new Registro(1007);
-            public static Registro MemoryModel = new Registro(1008);
+            public static Registro PowerMode = new Registro(1009);               // scritto da solo (taratura, TX Battery Mode)
             public static Registro Logo = new Registro(1018);
-            public static Registro Convertitore = new Registro(1028, 1029);      // numero di serie del convertitore
+            // dati scritti dalla taratura in un blocco (1019-1056)
+            public static Registro Convertitore = new Registro(1019, 1022);      // modello del convertitore (8 caratteri)
+            public static Registro Data_Calibrazione = new Registro(1023, 1026); // gg/mm/aa
+            public static Registro SN_Convertitore = new Registro(1028, 1029);   // numero di serie del convertitore
             public static Registro Sensore = new Registro(1030, 1035);           // modello del sensore (12 caratteri)
             public static Registro Sensore_matricola = new Registro(1036, 1039);  // matricola del sensore (8 caratteri)
+            public static Registro FullScale_m3 = new Registro(1040, 1041);
             public static Registro Diametro_sensore = new Registro(1042);
             public static Registro Tuo_Vuoto = new Registro(1043);
+            public static Registro Convertitore_matricola = new Registro(1044, 1049);  // 12 caratteri
+            public static Registro Sensore_note = new Registro(1050, 1055);      // 12 caratteri
             public static Registro Inserzione = new Registro(1198);
-            public static Registro FullScale_m3 = new Registro(1060, 1061);
+            // parametri utente: main li scrive in 1060-1063, 1065-1067, 1070-1073, 1080-1082, 1110-1111;
+            // la fine della taratura in 1063-1073 (unità, impulsi, lingua)
+            public static Registro IO_setup = new Registro(1060);                // LSB ingresso DIN, MSB uscita AUX3
             public static Registro Frequenza_FS = new Registro(1062);
-            public static Registro IO_setup = new Registro(1063);                // LSB ingresso DIN, MSB uscita AUX3
+            public static Registro Lingua = new Registro(1063);
             public static Registro Portata_UT = new Registro(1065);
             public static Registro Portata_TB = new Registro(1066);
             public static Registro Totalizzatori_UT = new Registro(1067);
@@ -116,6 +123,7 @@ namespace MC608
             public static Registro LCD_Contrasto_Light = new Registro(1080);     // LSB contrasto, MSB retroilluminazione
             public static Registro Allarmi_Portata = new Registro(1081);         // LSB allarme minimo, MSB allarme massimo
             public static Registro LCD_BCK_Timeout = new Registro(1082);
+            public static Registro Espansione_EXP1 = new Registro(1090);          // scritto da solo (fine taratura)
             public static Registro Filtri_Average = new Registro(1100);
             public static Registro Filtri_CutOff = new Registro(1101);
             public static Registro Filtri_Bypass = new Registro(1102);
@@ -123,7 +131,6 @@ namespace MC608
             public static Registro Filtri_LineFreq = new Registro(1104);
             public static Registro Filtri_Damping = new Registro(1105);
             public static Registro DumpingSec = new Registro(1109);
-            public static Registro Lingua = new Registro(1110);
             public static Registro Auto_PowerOff_s = new Registro(1111);
             public static Registro Set_FixedMode_4_20mA = new Registro(1120);
             public static Registro LOW_420 = new Registro(1121);
@@ -135,9 +142,10 @@ namespace MC608
             public static Registro DATALOG_Pagina = new Registro(1130);           // 0x46A pagina flash in uso
             public static Registro DATALOG_Intervallo = new Registro(1131);
             public static Registro DATALOG_Ultima_Riga = new Registro(1132, 1133);
+            public static Registro MemoryModel = new Registro(1134);             // letto col datalog (1130-1135)
             public static Registro PONmain_ms = new Registro(1140);
-            public static Registro COIL_ON_1_WAIT = new Registro(1141);
-            public static Registro T_INV_WAIT = new Registro(1142);
+            public static Registro COIL_ON_1_WAIT = new Registro(1141, 1143);     // attese bobine ON 1, ON 2, OFF
+            public static Registro T_INV_WAIT = new Registro(1144);
             public static Registro ResetMain = new Registro(1145);
             public static Registro ResetTotP = new Registro(1146);
             public static Registro ResetTotN = new Registro(1147);
@@ -178,20 +186,18 @@ namespace MC608
         {
             public static Registro Orologio_Data = new Registro(0);              // MSB giorno, LSB mese
             public static Registro Orologio_Ora = new Registro(1);               // MSB ora, LSB minuti
-            public static Registro MeasureScaled = new Registro(24, 25);
             public static Registro Measure_m_s = new Registro(26, 27);
             public static Registro Portata_perc = new Registro(28, 29);
             public static Registro PPAccScaled = new Registro(30, 31);
             public static Registro PNAccScaled = new Registro(32, 33);
             public static Registro TPAccScaled = new Registro(34, 35);
             public static Registro TNAccScaled = new Registro(36, 37);
-            public static Registro TempPcbScaled = new Registro(62, 63);
+            // ogni registro sta in tutte le letture che lo usano: main 24-65, taratura 26-45, collaudo e verificatore 42-70
+            public static Registro MeasureScaled = new Registro(38, 39);
             public static Registro fullscale_scalato = new Registro(40, 41);
             public static Registro ErrorState = new Registro(42);
             public static Registro GetEEPromChange = new Registro(43);
-            public static Registro VflowUT = new Registro(44);
-            public static Registro VaccUT = new Registro(45);
-            public static Registro TflowUT = new Registro(46);
+            public static Registro TempPcbScaled = new Registro(44, 45);
             public static Registro YearMem = new Registro(47);
             public static Registro MonthMem = new Registro(48);
             public static Registro DayMem = new Registro(49);
@@ -204,6 +210,9 @@ namespace MC608
             public static Registro Digital_IO = new Registro(59);
             public static Registro Volt_PCB = new Registro(60);
             public static Registro Volt_DCDC = new Registro(61);
+            public static Registro VflowUT = new Registro(62);
+            public static Registro VaccUT = new Registro(63);
+            public static Registro TflowUT = new Registro(64);
             public static Registro res_Offset_KA_Align = new Registro(73);         // letto da solo (73) e in 73-78
             public static Registro res_AlignOffset = new Registro(74, 75);
             public static Registro res_EmptyPipeCk = new Registro(76);

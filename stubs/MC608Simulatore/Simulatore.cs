@@ -226,9 +226,10 @@ namespace MC608Simulatore
         #endregion
 
         #region COMPORTAMENTO
-        // registri input (vedi MODBUS.cs): portata, %, totalizzatori, fondo scala, orologio
-        public const ushort IR_PORTATA = 24, IR_VELOCITA = 26, IR_PERC = 28, IR_PARZ_P = 30, IR_PARZ_N = 32, IR_TOT_P = 34, IR_TOT_N = 36, IR_FS = 40;
-        public const ushort REG_SIMULAZIONE = 1667, REG_OROLOGIO = 1206, HR_FONDO_SCALA = 1060;
+        // registri input (vedi MODBUS.cs): portata, %, totalizzatori, fondo scala, unità, orologio
+        public const ushort IR_PORTATA = 38, IR_VELOCITA = 26, IR_PERC = 28, IR_PARZ_P = 30, IR_PARZ_N = 32, IR_TOT_P = 34, IR_TOT_N = 36, IR_FS = 40;
+        public const ushort IR_UT_PORTATA = 62, IR_UT_TOTALIZZATORI = 63, IR_TB_PORTATA = 64;
+        public const ushort REG_SIMULAZIONE = 1667, REG_OROLOGIO = 1206, HR_FONDO_SCALA = 1040, HR_UT_PORTATA = 1065, HR_TB_PORTATA = 1066, HR_UT_TOTALIZZATORI = 1067;
         private TimeSpan scartoOrologio = TimeSpan.Zero;
         private float[] misuraReale;
 
@@ -270,6 +271,10 @@ namespace MC608Simulatore
                 Input[IR_FS] = Holding[HR_FONDO_SCALA]; Input[IR_FS + 1] = Holding[HR_FONDO_SCALA + 1];
                 if (LeggiFloat(IR_FS) > 0) ScriviFloat(IR_PERC, LeggiFloat(IR_PORTATA) * 100 / LeggiFloat(IR_FS));
             }
+            // le unità scelte sono quelle in cui il convertitore riporta le misure
+            if (reg == HR_UT_PORTATA) Input[IR_UT_PORTATA] = v;
+            if (reg == HR_TB_PORTATA) Input[IR_TB_PORTATA] = v;
+            if (reg == HR_UT_TOTALIZZATORI) Input[IR_UT_TOTALIZZATORI] = v;
             if (reg == REG_OROLOGIO + 3)
             {
                 // orologio 1206..1209: giorno settimana/giorno, mese/anno-2000, ora/GMT, minuti/secondi

@@ -36,27 +36,38 @@ namespace MC608.Tests
             FlowMeter.Impulsi.Volume_ml = volume;
             FlowMeter.Lingua_Indice = 2;
             FlowMeter.Inst.AllPort_Min = 20; FlowMeter.LCD.Light = 60;
+            FlowMeter.Portata.UT_Indice = 11; FlowMeter.Portata.TB_Indice = 2; FlowMeter.DINsetup_indice = 3; FlowMeter.OUT_Prg_indice = 5;
             // gli intervalli che scrive main.ParametriWrite
             Assert.True(MODBUS.write_fc16(1060, 1063, 3) && MODBUS.write_fc16(1065, 1067, 3) && MODBUS.write_fc16(1070, 1073, 3) &&
                         MODBUS.write_fc16(1080, 1082, 3) && MODBUS.write_fc16(1110, 1111, 3));
-            FlowMeter.Reset();
-            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
-            Assert.Equal(volume, FlowMeter.Impulsi.Volume_ml);
-            Assert.Equal(2, FlowMeter.Lingua_Indice);
-            Assert.Equal(new[] { 20, 90, 60, 50 }, new[] { (int)FlowMeter.Inst.AllPort_Min, FlowMeter.Inst.AllPort_Max, FlowMeter.LCD.Light, FlowMeter.LCD.Contrasto });
+            try
+            {
+                FlowMeter.Reset();
+                Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+                Assert.Equal(volume, FlowMeter.Impulsi.Volume_ml);
+                Assert.Equal(2, FlowMeter.Lingua_Indice);
+                Assert.Equal("gal/min", FlowMeter.Portata.UT_Name + FlowMeter.Portata.TB_Name);
+                Assert.Equal(new[] { 3, 5 }, new[] { (int)FlowMeter.DINsetup_indice, FlowMeter.OUT_Prg_indice });
+                Assert.Equal(new[] { 20, 90, 60, 50 }, new[] { (int)FlowMeter.Inst.AllPort_Min, FlowMeter.Inst.AllPort_Max, FlowMeter.LCD.Light, FlowMeter.LCD.Contrasto });
+            }
+            finally
+            {
+                FlowMeter.Portata.UT_Indice = 7; FlowMeter.Portata.TB_Indice = 3;
+                MODBUS.write_fc16(1065, 1066, 3);
+            }
         }
 
         [Fact]
         public void FiltriEFondoScala()
         {
-            // main.write_filtri e CambioFS: filtri 1100-1105, fondo scala 1060-1061 dopo l'abilitazione 1666
+            // main.write_filtri e CambioFS: filtri 1100-1105, fondo scala dopo l'abilitazione 1666
             Assert.True(MODBUS.Read(3, 1000, 1111, 3));
             FlowMeter.Filtri.Damping = 9; FlowMeter.Filtri.CutOff = 3;
             FlowMeter.Portata.Full_Scale_M3h = 140;
             try
             {
                 Assert.True(MODBUS.write_fc16(1100, 1105, 3));
-                Assert.True(MODBUS.CMD_MC608(1666, 133, 214, 3) && MODBUS.write_fc16(1060, 1061, 3));
+                Assert.True(MODBUS.CMD_MC608(1666, 133, 214, 3) && MODBUS.write_fc16(MODBUS.Registri_CMD3_16.FullScale_m3.address, MODBUS.Registri_CMD3_16.FullScale_m3.address_end, 3));
                 FlowMeter.Reset();
                 Assert.True(MODBUS.Read(3, 1100, 1109, 3) && MODBUS.Read(4, 24, 65, 1));
                 Assert.Equal(new[] { 9, 3 }, new[] { (int)FlowMeter.Filtri.Damping, FlowMeter.Filtri.CutOff });
@@ -66,7 +77,7 @@ namespace MC608.Tests
             finally
             {
                 FlowMeter.Portata.Full_Scale_M3h = 70;
-                MODBUS.write_fc16(1060, 1061, 3);
+                MODBUS.write_fc16(MODBUS.Registri_CMD3_16.FullScale_m3.address, MODBUS.Registri_CMD3_16.FullScale_m3.address_end, 3);
             }
         }
 
@@ -171,8 +182,8 @@ namespace MC608.Tests
             byte[] ee = FlowMeter.Parametri_EE_byte;
             ee[3] = 2; ee[4] = 5;                                            // firmware 2.05
             BitConverter.GetBytes(36f).CopyTo(ee, 175);                      // fondo scala 36 m3/h
-            ee[179] = 3; ee[180] = 0;                                        // l/s
-            BitConverter.GetBytes(250f).CopyTo(ee, 182); ee[188] = 3;        // impulso da 250 ml, in litri
+            ee[179] = 4; ee[180] = 1;                                        // l/s
+            BitConverter.GetBytes(250f).CopyTo(ee, 182); ee[188] = 4;        // impulso da 250 ml, in litri
             Assert.Equal("2.05", FlowMeter.Release_FW.Release_name);
             Assert.Equal(10f, FlowMeter.Portata.FullScale_Scalato, 3);
             Assert.Equal(0.25f, FlowMeter.Impulsi.Volume_UT_corrente, 4);

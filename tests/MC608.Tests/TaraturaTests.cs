@@ -62,18 +62,18 @@ namespace MC608.Tests
             });
         }
 
-        private string BDL(string nome, bool cliente)
+        private string BDL(string nome, bool cliente, string unita = "METRICA")
         {
             string file = Path.Combine(cartellaBDL, nome);
             File.WriteAllText(file, "BDL;COMMESSA\nSENSORE;MAG 50;S777;PN16;50;4\nCONVERTITORE;MC 608A;MC608-001\nLIN;1;1\nLIN;2;2\n"
-                + (cliente ? "CLIENTE;ACME SPA;C001;RACI;ITAL;METRICA\n" : ""));
+                + (cliente ? "CLIENTE;ACME SPA;C001;RACI;SPA;" + unita + "\n" : ""));
             return file;
         }
 
         [Fact]
         public void CommessaBDLCaricataEAlimentazioneControllata()
         {
-            string completo = BDL("COMM1.csv", true), vecchio = BDL("COMM2.csv", false);
+            string completo = BDL("COMM1.csv", true), vecchio = BDL("COMM2.csv", false), britannica = BDL("COMM4.csv", true, "BRITANNICA");
             List<string> messaggi = Finestra(f =>
             {
                 typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(completo));
@@ -83,8 +83,9 @@ namespace MC608.Tests
                 Assert.True(C<CheckBox>(f, "checkBox_TuboVuoto").Checked);
                 Assert.Equal("C001", C<TextBox>(f, "tB_CodiceCliente").Text);
                 Assert.Equal(2, C<ComboBox>(f, "cB_logo").SelectedIndex);         // RACI
-                Assert.Equal(1, C<ComboBox>(f, "cB_Lingua").SelectedIndex);       // ITAL
-                Assert.Equal("50", C<TextBox>(f, "tB_volume_imp_finale").Text);   // DN 50 metrico
+                Assert.Equal(2, C<ComboBox>(f, "cB_Lingua").SelectedIndex);       // SPA
+                Assert.Equal("50", C<TextBox>(f, "tB_volume_imp_finale").Text);   // DN 50 metrico, in litri
+                Assert.Equal("m3 /h l", C<ComboBox>(f, "comboBox_VolumePortata").Text + " " + C<ComboBox>(f, "comboBox_TempoPortata").Text + " " + C<ComboBox>(f, "cB_VolumeImpulsi").Text);
                 Assert.True(C<RadioButton>(f, "radioButton_Alimentata").Checked); // MC 608A e convertitore alimentato
 
                 // file senza la riga del cliente: valori di default, cliente in salmone
@@ -92,6 +93,12 @@ namespace MC608.Tests
                 Esegui(f, "Leggi_file_BDL");
                 Assert.Equal(System.Drawing.Color.LightSalmon, C<TextBox>(f, "tb_cliente").BackColor);
                 Assert.Equal("1000", C<TextBox>(f, "tB_volume_imp_finale").Text);
+
+                // unità britanniche: galloni al minuto, impulsi in galloni dalla tabella britannica
+                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(britannica));
+                Esegui(f, "Leggi_file_BDL");
+                Assert.Equal("gal /min gal 15", C<ComboBox>(f, "comboBox_VolumePortata").Text + " " + C<ComboBox>(f, "comboBox_TempoPortata").Text + " "
+                    + C<ComboBox>(f, "cB_VolumeImpulsi").Text + " " + C<TextBox>(f, "tB_volume_imp_finale").Text);
             });
             Assert.Empty(messaggi);
 
@@ -133,6 +140,11 @@ namespace MC608.Tests
             string tar = Path.Combine(stazione, "Tar.csv"), risposta = Path.Combine(stazione, "Interface.csv");
             List<string> messaggi = Finestra(f =>
             {
+                // la lettura periodica della finestra (registri input 26-45) porta portata e temperatura della scheda
+                MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus = MODBUS.Registri_CMD4.TempPcbScaled.Float_Modbus = -1;
+                typeof(Form_Taratura).GetMethod("timer_flow_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { 35f, 25f }, new[] { MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus, MODBUS.Registri_CMD4.TempPcbScaled.Float_Modbus });
+
                 File.WriteAllText(tar, "COMM1.csv;M;START;1.0;500;2500000;0;20.5;22.0\n");
                 typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
                 Assert.Contains("COMM1.csv;Garvavan;START;", File.ReadAllText(risposta));
@@ -165,7 +177,17 @@ namespace MC608.Tests
             Assert.Equal(1, a.Fill(ds.ReportTaratura));
             Assert.Equal("COMM1.csv", ds.ReportTaratura[0].BDL);
             Assert.Equal(1.10f, ds.ReportTaratura[0].KA_main, 3);
+            Assert.Equal("Alimentata", ds.ReportTaratura[0].PowerMode);
             Assert.Contains("123456\tMC608-001\tS777", File.ReadAllText(Path.Combine(stazione, "Cert_Conv_BCK.txt")));   // riga del certificato
+            // nel convertitore: i dati della commessa (TRASMETTI) e le unità e la lingua del cliente (fine taratura)
+            FlowMeter.Reset();
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            Assert.Equal(123456u, FlowMeter.Convertitore.SN_Converitore);
+            Assert.Equal("MC 608A     ", FlowMeter.Convertitore.Modello);
+            Assert.Equal("MC608-001   ", FlowMeter.Convertitore.Matricola);
+            Assert.Equal(70.65f, FlowMeter.Portata.Full_Scale_M3h, 2);            // DN 50: area per 10 m/s
+            Assert.Equal(2, FlowMeter.Lingua_Indice);                           // SPA
+            Assert.Equal("m3/h l 50", FlowMeter.Portata.UT_Name + FlowMeter.Portata.TB_Name + " " + FlowMeter.Impulsi.UT_Name + " " + FlowMeter.Impulsi.Volume_UT_corrente);
             Assert.True(MODBUS.Read(4, 34, 58, 3));
             Assert.Equal(0f, MODBUS.Registri_CMD4.TPAccScaled.Float_Modbus);    // contatori azzerati
             Assert.Equal(0u, MODBUS.Registri_CMD4.Last_Row_Datalog.Long32_Modbus); // datalog cancellato
