@@ -28,7 +28,7 @@ namespace MC608
         public static string COM_connesso = "";
         public static int BaudRate_seriale = 9600;
         public static int BaudRate_IrDA = 9600;
-        public static object[] BaudRate_ModBus_list = { "9600", "19200", "38400", "57600", "115200" };
+        public static object[] BaudRate_ModBus_list = { "9600", "19200", "38400", "57600", "76800", "115200" };      // 76800: IrCOM
         public static object[] Lingue = { "English", "Italiano", "Español", "Português", "Français" };
         // chiavi del vocabolario delle funzioni dell'ingresso digitale e dell'uscita 3
         public static string[] DINsetup = { "sDISABLED", "sPN_RES", "sPP_RES", "sPP_PN_RES" };

@@ -417,7 +417,8 @@ namespace MC608
             COM_modbus.sp.StopBits = StopBits.One;
             COM_modbus.sp.ReadTimeout = Read_Timeout;
             COM_modbus.sp.WriteTimeout = Read_Timeout;
-            COM_modbus.sp.Open();
+            try { COM_modbus.sp.Open(); }
+            catch (System.IO.IOException) { COM_modbus.modbusStatus = COM + " not open"; return false; }
             COM_modbus.modbusStatus = COM + " open";
             return COM_modbus.sp.IsOpen;
         }

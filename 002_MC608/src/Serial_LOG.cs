@@ -16,6 +16,7 @@ namespace MC608
         private readonly ComboBox cB_Baud = new ComboBox { Left = 164, Top = 8, Width = 90, DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly Button bt_Apri = new Button { Left = 260, Top = 6, Width = 90, Text = "Apri" };
         private readonly Button bt_Salva = new Button { Left = 356, Top = 6, Width = 90, Text = "Salva" };
+        private readonly Timer timer_Lettura = new Timer { Interval = 100 };      // Mono non solleva DataReceived: i byte arrivati si leggono col timer
         private readonly TextBox tB_Log = new TextBox { Left = 8, Top = 40, Width = 560, Height = 360, Multiline = true, ScrollBars = ScrollBars.Vertical, ReadOnly = true, Font = new System.Drawing.Font("Courier New", 9F) };
 
         public Serial_LOG()
@@ -27,14 +28,15 @@ namespace MC608
             Controls.AddRange(new Control[] { cB_Porta, cB_Baud, bt_Apri, bt_Salva, tB_Log });
             bt_Apri.Click += new EventHandler(bt_Apri_Click);
             bt_Salva.Click += new EventHandler(bt_Salva_Click);
-            porta.DataReceived += (s, e) =>
+            timer_Lettura.Tick += (s, e) =>
             {
+                if (!porta.IsOpen || porta.BytesToRead == 0) return;
                 byte[] b = new byte[porta.BytesToRead];
                 int n = porta.Read(b, 0, b.Length);
-                string riga = DateTime.Now.ToString("HH:mm:ss.fff ") + BitConverter.ToString(b, 0, n).Replace('-', ' ') + Environment.NewLine;
-                BeginInvoke(new Action(() => tB_Log.AppendText(riga)));
+                tB_Log.AppendText(DateTime.Now.ToString("HH:mm:ss.fff ") + BitConverter.ToString(b, 0, n).Replace('-', ' ') + Environment.NewLine);
             };
-            FormClosing += (s, e) => { if (porta.IsOpen) porta.Close(); };
+            timer_Lettura.Start();
+            FormClosing += (s, e) => { timer_Lettura.Stop(); if (porta.IsOpen) porta.Close(); };
             ClientSize = new System.Drawing.Size(576, 408);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Serial LOG";

@@ -438,7 +438,7 @@ namespace MC608
 				MODBUS.write_fc16(MODBUS.Registri_CMD3_16.DumpingSec.address, MODBUS.Registri_CMD3_16.DumpingSec.address_end, 1);
 				MODBUS.wait_EELoad();
 				MODBUS.Read(3, MODBUS.Registri_CMD3_16.DumpingSec.address, MODBUS.Registri_CMD3_16.DumpingSec.address_end, 1);
-				textBox6.Text = FlowMeter.DumpingSec.ToString();
+				textBox5.Text = FlowMeter.DumpingSec.ToString();
 			}
 			catch (Exception)
 			{

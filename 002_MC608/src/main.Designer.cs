@@ -315,9 +315,9 @@ namespace MC608
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripMenu_File, this.toolStripMenu_Impostazioni, this.toolToolStripMenuItem, this.toolStripMenu_Info});
             this.toolStripMenu_File.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.ToolStripMenu_Apri_conf, this.ToolStripMenu_Salva_con, this.inviaConfigurazioneAConvertitoreToolStripMenuItem, this.ToolStripMenu_Esci});
-            this.toolStripMenu_Impostazioni.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.ToolStripMenu_Lingua, this.ToolStripMenu_Taratura, this.ToolStripMenu_Aggiorn_FW});
+            this.toolStripMenu_Impostazioni.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.ToolStripMenu_Lingua, this.ToolStripMenu_Taratura});
             this.ToolStripMenu_Lingua.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.CB_Setting_Lingua});
-            this.toolToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripMenuItem_Acoppiamento_sensore, this.serialLOGToolStripMenuItem, this.toolStripMenuItem_Collaudo, this.toolStripVerificator, this.rEPORTToolStripMenuItem});
+            this.toolToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.toolStripMenuItem_Acoppiamento_sensore, this.serialLOGToolStripMenuItem, this.toolStripMenuItem_Collaudo, this.toolStripVerificator, this.rEPORTToolStripMenuItem, this.ToolStripMenu_Aggiorn_FW});
             this.toolStripMenu_Info.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.ToolStripMenu_WebSite, this.ToolStripMenu_About});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -712,6 +712,7 @@ namespace MC608
             this.rb_485.Name = "rb_485";
             this.rb_485.Size = new System.Drawing.Size(150, 22);
             this.rb_485.Text = "RS485";
+            this.rb_485.Checked = true;
             // 
             // rb_IrCOM
             // 

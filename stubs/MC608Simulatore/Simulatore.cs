@@ -173,10 +173,10 @@ namespace MC608Simulatore
         public static readonly DateTime InizioLog = new DateTime(2026, 12, 1, 0, 0, 0);
 
         /// <summary>
-        /// Le righe registrate (Input 57-58): una ogni quarto d'ora dall'inizio, portata che sale e
-        /// scende, totale che cresce, batteria 10 V, scheda 23 °C
+        /// Le righe registrate, l'ultima all'indice in Input 57-58 (nessuna con la pagina 9999 dell'azzeramento):
+        /// una ogni quarto d'ora dall'inizio, portata che sale e scende, totale che cresce, batteria 10 V, scheda 23 °C
         /// </summary>
-        public int Righe { get { return (Input[IR_ULTIMA_RIGA] << 16) | Input[IR_ULTIMA_RIGA + 1]; } }
+        public int Righe { get { return Holding[HR_PAGINA] == 9999 ? 0 : ((Input[IR_ULTIMA_RIGA] << 16) | Input[IR_ULTIMA_RIGA + 1]) + 1; } }
 
         public byte[] Riga(int i)
         {

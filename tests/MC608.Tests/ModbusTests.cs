@@ -135,6 +135,13 @@ namespace MC608.Tests
         }
 
         [Fact]
+        public void PortaInesistenteNonSiApre()
+        {
+            // main.Connetti mostra il suo msg_com_error quando Open restituisce false
+            Assert.False(MODBUS.Open("/dev/ttyMC608_assente", 9600));
+        }
+
+        [Fact]
         public void SlaveSbagliatoNonRisponde()
         {
             byte slave = MODBUS.Slave_ID;

@@ -125,7 +125,8 @@ namespace MC608.Tests
             Assert.Equal("Release HW error;", Avvia("/tmp/MC608.5.3.41.hex"));
             Assert.Equal("Downgrade not permitted, Version error;", Avvia("/tmp/MC608.6.2.99.hex"));
             Assert.Equal("Downgrade not permitted, Revision error;", Avvia("/tmp/MC608.6.3.39.hex"));
-            Assert.Equal("", Avvia("/tmp/MC608.6.3.41.hex"));                   // nome giusto: nessun rifiuto, si va ad aprire la porta
+            // nome giusto: nessun rifiuto; la porta COM1 non si apre, il reset non passa e si chiede di avviare il bootloader
+            Assert.Equal("AVVIO;", Avvia("/tmp/MC608.6.3.41.hex"));
         }
     }
 }
