@@ -681,7 +681,11 @@ namespace MC608
 
 		private void webSiteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.garvavan.com/");
+			// Mono 6.8 non passa un indirizzo a xdg-open (ShellExecute fallisce sempre): sotto Mono lo apre xdg-open
+			if (Type.GetType("Mono.Runtime") != null)
+				System.Diagnostics.Process.Start("xdg-open", "http://www.garvavan.com/");
+			else
+				System.Diagnostics.Process.Start("http://www.garvavan.com/");
 		}
 
 		private void CB_Setting_Lingua_SelectedIndexChanged(object sender, EventArgs e)
