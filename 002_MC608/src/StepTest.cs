@@ -820,7 +820,7 @@ namespace MC608
                 // Gives the board time to answer after power-on before the release registers are
                 // read.
                 System.Threading.Thread.Sleep(2000);
-                if (MODBUS.Read(3, 1000, 1028, 7))
+                if (MODBUS.Read(3, 1000, 1029, 7))
                 {
                     
                     // The board reports its word order, and that setting applies to every later

@@ -82,10 +82,21 @@ namespace MC608.Tests
             FlowMeter.COM_connesso = banco.Convertitore.Porta;
             FlowMeter.Slave_ID = 1;
             SchedaSimulata.IngressiAnalogici[0] = 2.5;                      // VCore fuori da 1.7-1.9 V
+            string pen = Path.Combine(Path.GetTempPath(), "pen_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(pen);
+            string seriali = Path.Combine(pen, "SerialiCollaudo.xml");
+            File.WriteAllText(seriali, "<SerialNumber><SN_Convertitore>4711</SN_Convertitore></SerialNumber>");
             try
             {
-                string testo = Esegui(8, 9, true);
+                // fino al numero di serie (passo 13), letto dalla scheda e non da una connessione precedente
+                string testo = Esegui(8, 14, true, s =>
+                {
+                    typeof(StepTest).GetField("RootPenDrive", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, pen);
+                    s.Seriali = new Collaudo.SerialNumber();                    // come all'apertura con la pen drive
+                });
                 Assert.Contains("8 Test VCore 2.50V  min: 1.7  max: 1.9 ERR", testo);  // in riparazione il passo fallisce e si va avanti
+                Assert.Contains("13 Ricollaudo : 123456 OK", testo);          // la scheda numerata tiene il suo numero
+                Assert.Contains("<SN_Convertitore>4711</SN_Convertitore>", File.ReadAllText(seriali));
             }
             finally { SchedaSimulata.IngressiAnalogici[0] = 0; }
         }
