@@ -20,10 +20,15 @@ namespace MC608.Tests
         private static FieldInfo Campo(string nome) { return typeof(StepTest).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance); }
 
         /// <summary>
-        /// Collaudo con DAQ e convertitore connessi che parte dal passo indicato e si ferma prima di "fine"
+        /// Collaudo con DAQ e convertitore connessi (niente in memoria) che parte dal passo indicato e si ferma prima di "fine"
         /// </summary>
-        private static string Esegui(byte da, byte fine, bool riparazione, Action<StepTest> prima = null)
+        private string Esegui(byte da, byte fine, bool riparazione, Action<StepTest> prima = null)
         {
+            SchedaSimulata.Presente = true;
+            FlowMeter.Reset();
+            MODBUS.Reset();
+            FlowMeter.COM_connesso = banco.Convertitore.Porta;
+            FlowMeter.Slave_ID = 1;
             string testo = null;
             Assert.Empty(ThreadUI.Esegui(() =>
             {
@@ -62,11 +67,6 @@ namespace MC608.Tests
         [Fact]
         public void TuboVuotoIOERetroilluminazioneSulBanco()
         {
-            SchedaSimulata.Presente = true;
-            FlowMeter.Reset();
-            MODBUS.Reset();
-            FlowMeter.COM_connesso = banco.Convertitore.Porta;
-            FlowMeter.Slave_ID = 1;
             // dal passo 54 (modo test) al 77 (retroilluminazione accesa)
             string testo = Esegui(54, 78, false);
             foreach (string atteso in new[] { "57 TUBO VUOTO OK", "60 TUBO PIENO OK", "64 Leggo GP OUT OK", "68 Pulse OUT attiva OK", "72 Freq OUT attiva OK", "77 Retroilluminazione ON:  2 pt OK" })
@@ -76,11 +76,6 @@ namespace MC608.Tests
         [Fact]
         public void VCoreFuoriLimitiInRiparazione()
         {
-            SchedaSimulata.Presente = true;
-            FlowMeter.Reset();
-            MODBUS.Reset();
-            FlowMeter.COM_connesso = banco.Convertitore.Porta;
-            FlowMeter.Slave_ID = 1;
             SchedaSimulata.IngressiAnalogici[0] = 2.5;                      // VCore fuori da 1.7-1.9 V
             string pen = Path.Combine(Path.GetTempPath(), "pen_" + Path.GetRandomFileName());
             Directory.CreateDirectory(pen);
