@@ -36,7 +36,7 @@ namespace MC608
             char delimiter = '.';
 
             // Expected name is MC608.<hw>.<fw version>.<fw revision>.C, with the extension already
-            // stripped. A name with fewer dot parts throws IndexOutOfRange here, outside the try.
+            // stripped. A name with fewer dot parts is rejected below when checking is enabled.
             words = input_file.Split(delimiter);
             
 
@@ -50,9 +50,13 @@ namespace MC608
                     MessageBox.Show("Firmware error not for MC608", "BOOTLOADER",MessageBoxButtons.OK ,MessageBoxIcon.Information);
                     return false;
                 }
-                // Convert.ToByte throws on non-numeric or out-of-range parts (above 255) rather
-                // than returning false.
-                if (Convert.ToByte(words[1]) != FlowMeter.Release_HW.Versione)
+                byte b_hw, b_ver, b_rev;
+                if (words.Length < 4 || !byte.TryParse(words[1], out b_hw) || !byte.TryParse(words[2], out b_ver) || !byte.TryParse(words[3], out b_rev))
+                {
+                    MessageBox.Show("Firmware file name error", "BOOTLOADER", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
+                }
+                if (b_hw != FlowMeter.Release_HW.Versione)
                 {
                     MessageBox.Show("Release HW error", "BOOTLOADER", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
@@ -60,13 +64,13 @@ namespace MC608
 
                 // Older firmware is refused. The same version is allowed only when the revision is
                 // equal or higher, e.g. 1.4.0 over 1.4.2 is rejected, but 1.4.3 is accepted.
-                if (Convert.ToByte(words[2]) < FlowMeter.Release_FW.Versione )
+                if (b_ver < FlowMeter.Release_FW.Versione )
                 {
                     MessageBox.Show("Downgrade not permitted, Version error", "BOOTLOADER", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
 
-                if ((Convert.ToByte(words[2]) == FlowMeter.Release_FW.Versione) && (Convert.ToByte(words[3]) < FlowMeter.Release_FW.Revisione) )  
+                if ((b_ver == FlowMeter.Release_FW.Versione) && (b_rev < FlowMeter.Release_FW.Revisione) )  
                 {
                     MessageBox.Show("Downgrade not permitted, Revision error", "BOOTLOADER", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
@@ -123,7 +127,7 @@ namespace MC608
                 {
 
                     // Waits up to sec_wait seconds, polling once per second. An early exit counts
-                    // as success regardless of the loader's exit code.
+                    // as success only when the loader's exit code is zero.
                     for (i = 0; i < sec_wait; i++)
                     {
                         if (Proc_BootLoader.HasExited == false)
@@ -132,7 +136,7 @@ namespace MC608
                         }
                         else
                         {
-                                return true;
+                                return Proc_BootLoader.ExitCode == 0;
                         }
                     }
 
@@ -142,9 +146,9 @@ namespace MC608
 
                     Proc_BootLoader.Kill();
 
-                    // Retry only waits again on a process already killed; no new loader is
-                    // started.
+                    // Retry starts a new loader and waits on it again.
                     dr = MessageBox.Show("Errore caricamento programma", "Aggiornamento FW", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+                    if (dr == DialogResult.Retry) Proc_BootLoader = Process.Start(new ProcessStartInfo(File_BootEXE, porta_seriale + "\"" + file_su_flash + "\"") { UseShellExecute = false });
 
                 } while (dr == DialogResult.Retry);
 
