@@ -75,11 +75,12 @@ namespace MC608
             return true;
         }
         /// <summary>
-        /// Each call adds another Elapsed handler, so calling it repeatedly makes Read run several
-        /// times per tick.
+        /// Each call keeps a single Elapsed handler, so calling it repeatedly still makes Read run
+        /// once per tick.
         /// </summary>
         static public void Set_Poll(int intervall, bool start)
         {
+            timer_Aggiorna_IO.Elapsed -= new ElapsedEventHandler(timer_Aggiorna_IO_Tick);
             timer_Aggiorna_IO.Elapsed += new ElapsedEventHandler(timer_Aggiorna_IO_Tick);
             timer_Aggiorna_IO.Interval = intervall;
             timer_Aggiorna_IO.Enabled = start;
