@@ -331,8 +331,9 @@ namespace MC608 {
                     }
 
                     frm_Messaggi.Notifica = "ENABLE Pulse OUT";
-                    // Polling is still off from line 278 while these commands go out. The next
-                    // line turns it back on.
+                    // Polling is paused while these commands go out. The line after the loop
+                    // turns it back on.
+                    MC608_poll = false;
                     for (int b = 0; b < 2; b++) {
                          frm_Messaggi.Notifica += " TX";
                          this.ComandoMC608(MODBUS.Comandi.SET_IO_MDB, 4, 3, 1000);
