@@ -87,6 +87,7 @@ namespace MC608
                 // must be resumed and the form re-enabled here by hand.
                 Notifica_Log("DENIED", true);
 
+                MC608_poll = true;
                 frm_Messaggi.Hide();
                 this.Enabled = true;
                 this.Activate();
@@ -436,7 +437,7 @@ namespace MC608
                     
 
                     // Only a confirmed save writes the row to the database; cancelling rejects
-                    // every pending change in the table, including the row added for this test.
+                    // every pending change in the table and adds a fresh row for this test.
                     efV_ReportTableAdapter1.Update(EFV_RowReportAttuale);
                     efV_ReportDataSet1.EFV_Report.AcceptChanges();
 
@@ -447,6 +448,8 @@ namespace MC608
             else
             {
                 efV_ReportDataSet1.EFV_Report.RejectChanges();
+                EFV_RowReportAttuale = (efV_ReportDataSet1.EFV_Report).NewEFV_ReportRow();
+                efV_ReportDataSet1.EFV_Report.AddEFV_ReportRow(EFV_RowReportAttuale);
             }
 
             ModulaForm();
