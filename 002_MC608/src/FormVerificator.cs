@@ -40,12 +40,12 @@ namespace MC608
             // Verifica presenza impostazioni generali
             //
             frm_Messaggi.Notifica = "Load Config VERIFICATOR ...";
-            // On a configuration load failure the message form is closed but loading continues.
+            // On a configuration load failure the message form is hidden but loading continues.
             if (!usB4702_1.CaricaImpostazioniDaFile())
             {
                 frm_Messaggi.Notifica = "Load configuration error, process is not allowed";
                 Pausa(tempoPausaLunga);
-                frm_Messaggi.Close();
+                frm_Messaggi.Hide();
             }
 
             // Carica impostazioniParametri
@@ -451,19 +451,20 @@ namespace MC608
                 {
                     watch_dog--;
                     Pausa(100);
-                    if (watch_dog <= 0) { Notifica_Log("Timeout error", true); return; }
+                    if (watch_dog <= 0) { TerminaTestSensore(); Notifica_Log("Timeout error", true); return; }
                 }
                 byte[] dataRX = new byte[serialPort_TestSensore.BytesToRead];
                 serialPort_TestSensore.Read(dataRX, 0, serialPort_TestSensore.BytesToRead);
                 if (SBprotocol.DataRX_buf(dataRX))// Finite controllo check CRC
                 {
-                    // Only a frame with a valid CRC starts the status polling; otherwise the form
-                    // stays disabled until the finally block and a later action re-enable it.
+                    // Only a frame with a valid CRC starts the status polling; otherwise the test
+                    // is ended and the form re-enabled.
                     timer_CheckStatus.Enabled = true;
                     frm_Messaggi.Notifica = "Wait for results.";
                 }
                 else
                 {
+                    TerminaTestSensore();
                     Notifica_Log("CRC Error", true);
                 }
             }
@@ -692,6 +693,7 @@ namespace MC608
                     // Verifica risposta corretta
                     if (SBprotocol.ID_rx != 1)
                     {
+                        TerminaTestSensore();
                         System.Windows.Forms.MessageBox.Show("ID Error"); return;
                     }
 
@@ -736,6 +738,7 @@ namespace MC608
                 }
                 else
                 {
+                    TerminaTestSensore();
                     Notifica_Log("CRC Error", true);
                 }
             }
