@@ -109,7 +109,7 @@ namespace MC608
                 FlowMeter.Sensore.Matricola = tB_Matricola_SENS.Text;
                 FlowMeter.Convertitore.SN_Converitore = Convert.ToUInt32(tB_SN_CONV.Text);
                 FlowMeter.Taratura.Data_Calibrazione = lb_data_calib.Text;
-                FlowMeter.Portata.Full_Scale_M3h = Convert.ToSingle(tB_FondoScala.Text);
+                FlowMeter.Portata.Full_Scale_M3h = Convert.ToSingle(tB_FondoScala.Text.Replace(".", ","));
                 
             }
             catch (Exception ex) 
@@ -160,16 +160,15 @@ namespace MC608
                 tB_KA1_PLC.Text = "";
                 return;
             } 
-            // From here on every failure path re-enables this button, except steps 8/9 and 9/9,
-            // which return with it still disabled. The sensor and converter group boxes disabled
-            // above are never re-enabled in this method.
+            // From here on every failure path re-enables this button. The sensor and converter
+            // group boxes disabled above are never re-enabled in this method.
             bt_imposta_parametri.Enabled = false;
 
             String Progressivo = "1/9";
 
-            // Both parts are compared independently. A firmware with Versione 4 and Revisione 0
-            // fails this test and skips the Inserzione write, while 3.8, 3.9 and 4.8 pass.
-            if (FlowMeter.Release_FW.Versione >= 3 && FlowMeter.Release_FW.Revisione >= 8)
+            // Firmware 3.8 or later, including any major version above 3, receives the Inserzione
+            // write.
+            if (FlowMeter.Release_FW.Versione > 3 || (FlowMeter.Release_FW.Versione == 3 && FlowMeter.Release_FW.Revisione >= 8))
             {
                 toolStripStatusLabel_modbu_status.Text = Progressivo + " SET Inserzione ...";
                 toolStripStatusLabel_modbu_status.BackColor = Color.Yellow;
@@ -219,7 +218,7 @@ namespace MC608
             // Writes the full block from KA_main through KA10_soglia, which is why
             // InizializzaMultiKA must have filled every KA and threshold first.
             if (MODBUS.write_fc16(MODBUS.Registri_CMD3_16.KA_main.address,
-                                MODBUS.Registri_CMD3_16.KA10_soglia.address,
+                                MODBUS.Registri_CMD3_16.KA10_soglia.address_end,
                                 3))
             {
                 toolStripStatusLabel_modbu_status.Text = Progressivo + " TX KA OK";
@@ -344,6 +343,7 @@ namespace MC608
                 String msj = ("Impostazione Carica_Dati_Sensore fallita RIPETERE OPERAZIONE");
                 MessageBox.Show(msj);
                 LogEventi.LogEventFile(msj);
+                bt_imposta_parametri.Enabled = true;
                 return;
 
             }
@@ -362,6 +362,7 @@ namespace MC608
                 String msj = ("Impostazione CMD_Init_calibr fallita RIPETERE OPERAZIONE");
                 MessageBox.Show(msj);
                 LogEventi.LogEventFile(msj);
+                bt_imposta_parametri.Enabled = true;
                 return;
             }
 
@@ -614,9 +615,16 @@ namespace MC608
                 cB_VolumeImpulsi.SelectedIndex = 4;
             }
 
-            // This line is outside any try, so a non-numeric or empty final pulse volume throws
-            // out of the click handler after the settings above have been changed.
-            FlowMeter.Impulsi.Volume_UT_corrente = Convert.ToSingle(tB_volume_imp_finale.Text);
+            // A non-numeric or empty final pulse volume stops the handler before anything is
+            // written to the device.
+            float volume_imp_finale;
+            if (!float.TryParse(tB_volume_imp_finale.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out volume_imp_finale))
+            {
+                MessageBox.Show("Volume impulsi finale errato");
+                bt_imposta_default.Enabled = true;
+                return;
+            }
+            FlowMeter.Impulsi.Volume_UT_corrente = volume_imp_finale;
 
             //Totalizzatori
             FlowMeter.Totalizzatori.UT_Indice = (byte)comboBox_VolumeTotaliz.SelectedIndex;
