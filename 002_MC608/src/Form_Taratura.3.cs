@@ -322,7 +322,6 @@ namespace MC608
           richTextBox_debug_tar.AppendText("Imposto Default...");
           this.bt_imposta_default.PerformClick();
           richTextBox_debug_tar.AppendText("\nEND");
-          Scrivo_file_feedback("OK", "--");
           // The same range is read back, which overwrites the in-memory values with what the
           // device actually stored.
           MODBUS.Read((Byte)3, (UInt16)(MODBUS.Registri_CMD3_16.KA_main.address), (UInt16)(MODBUS.Registri_CMD3_16.KA10_soglia.address), (Byte)3);
@@ -349,6 +348,11 @@ namespace MC608
           if (FlowMeter.Taratura.KA_8 != KA_8_OLD) MessageBox.Show("Errore Scrittura KA8");
           if (FlowMeter.Taratura.KA_9 != KA_9_OLD) MessageBox.Show("Errore Scrittura KA9");
           if (FlowMeter.Taratura.KA_10 != KA_10_OLD) MessageBox.Show("Errore Scrittura KA10");
+          if (FlowMeter.Taratura.KA1_main == KA1_main_OLD && FlowMeter.Taratura.KA_2 == KA_2_OLD && FlowMeter.Taratura.KA_3 == KA_3_OLD
+            && FlowMeter.Taratura.KA_4 == KA_4_OLD && FlowMeter.Taratura.KA_5 == KA_5_OLD && FlowMeter.Taratura.KA_6 == KA_6_OLD
+            && FlowMeter.Taratura.KA_7 == KA_7_OLD && FlowMeter.Taratura.KA_8 == KA_8_OLD && FlowMeter.Taratura.KA_9 == KA_9_OLD
+            && FlowMeter.Taratura.KA_10 == KA_10_OLD)
+            Scrivo_file_feedback("OK", "--");
         }
       }
       else
