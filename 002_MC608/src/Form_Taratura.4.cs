@@ -206,6 +206,7 @@ namespace MC608
 									}else{
 										txtB_VolImp.Text = "1";
 										MessageBox.Show("Volume impulsi fuori limiti");
+										Abilita_Automatico(false,"Volume impulsi fuori limiti");
 										return;
 									}
 								}catch(Exception){
@@ -444,7 +445,7 @@ namespace MC608
 						FlowMeter.Taratura.KA1_flow = verificaLimitiKASoglia(1,words);
 
 					} catch (Exception) {
-						MessageBox.Show("Errore lettura valore KA : " + words[2]);
+						MessageBox.Show("Errore lettura valore KA : " + cmd_rx);
 						return false;
 
 					}
