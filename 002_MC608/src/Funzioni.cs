@@ -15,6 +15,7 @@ namespace MC608
 
         public static void HighlightPhrase(System.Windows.Forms.RichTextBox box, string phrase, Color color)
         {
+            if (string.IsNullOrEmpty(phrase)) return;
             int pos = box.SelectionStart;
             string s = box.Text;
 
