@@ -57,7 +57,7 @@ namespace MC608
 
         private void panel1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            this.text_password.Text = PsW_Coupling_sensor;
+            this.text_password.Focus();
         }
 
         protected override void Dispose(bool disposing)
