@@ -930,7 +930,7 @@ namespace MC608
         private void writeparametriForm()
         {
             // The parameter buttons are disabled during the write so a second click cannot start
-            // another one; any exception is dropped and the buttons are enabled again below.
+            // another one; any exception is logged and shown, and the buttons are enabled again below.
             group_PulsParaEE.Enabled = false; //no clicked buttonkey
             //Task riconnessione device
             try
@@ -945,8 +945,11 @@ namespace MC608
                 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogEventi.DEBUG_show(ex.ToString());
+                LogEventi.LogEventFile(ex.ToString());
+                MessageBox.Show(ex.Message, "MCE-Link", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             group_PulsParaEE.Enabled = true; //abilita buttonkey
