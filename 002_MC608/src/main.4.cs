@@ -212,10 +212,10 @@ namespace MC608
             ConfigUtente.DataEsportazione = DateTime.Now;
             ParametriRecuperaDaForm();
 
-            // Convert.ToUInt16 throws on empty text, non-numeric text or values above 65535. That
-            // exception is outside the try block below, so it ends the handler before any file is
-            // written.
-            FlowMeter.Filtri.Damping = Convert.ToUInt16(tB_Damping.Text);
+            // Text that is not a valid damping value keeps the damping last held by FlowMeter.
+            ushort damping;
+            if (UInt16.TryParse(tB_Damping.Text, out damping))
+                FlowMeter.Filtri.Damping = damping;
             FlowMeter.Filtri.Peak_Cut = (byte)trackBar_PeakCut.Value;
             FlowMeter.Filtri.CutOff = (byte)trackBar_CutOff.Value;
             FlowMeter.Filtri.Bypass = (byte)trackBar_ByPass.Value;
@@ -387,7 +387,7 @@ namespace MC608
                         {
                             XmlSerializer Deserializer = new XmlSerializer(ConfigUtente.GetType());
                             // Replaces ConfigUtente entirely. If deserialization throws, the
-                            // previous object is kept and the code below applies it.
+                            // previous object is kept and the handler returns.
                             ConfigUtente = (ConfigUtente)Deserializer.Deserialize(xr);
                         }
 
@@ -397,8 +397,7 @@ namespace MC608
                 }
                 else
                 {
-                    // Only cancelling the dialog skips the rest. After an exception, execution
-                    // falls through to ParametriRead and the values are applied.
+                    // Cancelling the dialog or an exception skips the rest.
                     return;
                 }
 
@@ -406,14 +405,17 @@ namespace MC608
             catch (DriveNotFoundException drivEx)
             {
                 MessageBox.Show(drivEx.Message);
+                return;
             }
             catch (IOException ioex)
             {
                 MessageBox.Show(ioex.Message);
+                return;
             }
             catch (Exception ecc)
             {
                 LogEventi.DEBUG_show(ecc.ToString()); LogEventi.LogEventFile(ecc.ToString());
+                return;
             }
             finally
             {
@@ -615,9 +617,15 @@ namespace MC608
         {
             bt_Filtri_Scrivi.Enabled = true;
 
-            // Throws if the text is empty, non-numeric or above 65535, so typing an invalid value
-            // raises an exception from this event.
-            if (Convert.ToUInt16(tB_Damping.Text) == FlowMeter.Filtri.Damping)
+            // Text that is empty, non-numeric or above 65535 is marked salmon and nothing else
+            // is updated.
+            ushort damping;
+            if (!UInt16.TryParse(tB_Damping.Text, out damping))
+            {
+                tB_Damping.BackColor = Color.LightSalmon;
+                return;
+            }
+            if (damping == FlowMeter.Filtri.Damping)
             {
                 tB_Damping.BackColor = Color.LightGreen;
             }
@@ -672,9 +680,10 @@ namespace MC608
         {
             bt_Filtri_Scrivi.Enabled = true;
             label_average.Text = trackBar_average.Value.ToString();
-            // Keeps the maximum label in step with damping. It throws on invalid damping text,
-            // just like the TextChanged handler above.
-            label_max_average.Text = Convert.ToUInt16(tB_Damping.Text).ToString();
+            // Keeps the maximum label in step with damping; invalid damping text leaves it as it is.
+            ushort damping;
+            if (UInt16.TryParse(tB_Damping.Text, out damping))
+                label_max_average.Text = damping.ToString();
             if (FlowMeter.Filtri.Average == trackBar_average.Value)
                 label_average.BackColor = Color.LightGreen;
             else
