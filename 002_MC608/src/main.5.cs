@@ -779,7 +779,7 @@ namespace MC608
                     // byte 1 comes from the page after its header is shifted off.
                     byte[] tampone = temp_buffer;
                     Leggi_log_page(FlowMeter.Slave_ID, pagina, ref tampone);
-                    return (UInt16)(pagina * 27 + tampone[1]);
+                    return (UInt32)(pagina * 27 + tampone[1]);
                 }
             }
             else if (FlowMeter.Release_FW.Versione >= 3)
