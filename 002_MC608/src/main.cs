@@ -399,7 +399,7 @@ namespace MC608
             catch (TimeoutException exc)
             {
                 // Counts timeouts in the status bar by incrementing the number shown in the label.
-                label_TimeOut.Text = (Convert.ToByte(label_TimeOut.Text) + 1).ToString();
+                label_TimeOut.Text = (Convert.ToInt32(label_TimeOut.Text) + 1).ToString();
                 LogEventi.LogEventFile(exc.ToString());
                 LogEventi.DEBUG_show(exc.ToString());
                 COM_StatusLabel.Text = "Error TX EE";
@@ -482,7 +482,7 @@ namespace MC608
             }
             catch (Exception exc)
             {
-                label_TimeOut.Text = (Convert.ToByte(label_TimeOut.Text) + 1).ToString();
+                label_TimeOut.Text = (Convert.ToInt32(label_TimeOut.Text) + 1).ToString();
                 LogEventi.LogEventFile(exc.ToString());
                 LogEventi.DEBUG_show(exc.ToString());
                 toolStripProgressBar1.Value = 0;
@@ -582,7 +582,7 @@ namespace MC608
             }
             catch (Exception exc)
             {
-                label_TimeOut.Text = (Convert.ToByte(label_TimeOut.Text) + 1).ToString();
+                label_TimeOut.Text = (Convert.ToInt32(label_TimeOut.Text) + 1).ToString();
                 toolStripProgressBar1.Value = 0;
                 // On an exception, the shared flag marks the parameter checksum as not OK. A plain
                 // checksum mismatch above returns false without touching this flag.
@@ -658,7 +658,7 @@ namespace MC608
             }
             catch (TimeoutException exc)
             {
-                label_TimeOut.Text = (Convert.ToByte(label_TimeOut.Text) + 1).ToString();
+                label_TimeOut.Text = (Convert.ToInt32(label_TimeOut.Text) + 1).ToString();
                 LogEventi.LogEventFile(exc.ToString());
                 LogEventi.DEBUG_show(exc.ToString());
                 toolStripProgressBar1.Value = 0;
