@@ -122,6 +122,7 @@ namespace MC608.Tests
             FlowMeter.Reset();
             FlowMeter.Release_HW.Versione = 6; FlowMeter.Release_FW.Versione = 3; FlowMeter.Release_FW.Revisione = 40;
             Assert.Equal("Firmware error not for MC608;", Avvia("/tmp/FW608.6.3.41.hex"));
+            Assert.Equal("Firmware file name error;", Avvia("/tmp/MC608.6.hex"));     // parti mancanti nel nome
             Assert.Equal("Release HW error;", Avvia("/tmp/MC608.5.3.41.hex"));
             Assert.Equal("Downgrade not permitted, Version error;", Avvia("/tmp/MC608.6.2.99.hex"));
             Assert.Equal("Downgrade not permitted, Revision error;", Avvia("/tmp/MC608.6.3.39.hex"));

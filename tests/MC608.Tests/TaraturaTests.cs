@@ -131,6 +131,28 @@ namespace MC608.Tests
         }
     
         /// <summary>
+        /// TRASMETTI PARAMETRI a mano, con il fondo scala scritto col punto decimale
+        /// </summary>
+        [Fact]
+        public void ParametriTrasmessiConFondoScalaColPunto()
+        {
+            string commessa = BDL("COMM5.csv", true);
+            List<string> messaggi = Finestra(f =>
+            {
+                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(commessa));
+                Esegui(f, "Leggi_file_BDL");
+                C<TextBox>(f, "tb_KA_Scheda").Text = "1";
+                C<TextBox>(f, "txtB_VolImp").Text = "1";
+                C<TextBox>(f, "tB_FondoScala").Text = "70.65";
+                Esegui(f, "ImpostaParametri");
+            });
+            Assert.Empty(messaggi);
+            FlowMeter.Reset();
+            Assert.True(MODBUS.Read(3, 1000, 1111, 3));
+            Assert.Equal(70.65f, FlowMeter.Portata.Full_Scale_M3h, 2);
+        }
+
+        /// <summary>
         /// Modo automatico: il PLC scrive Tar.csv (START, poi TEST con un KA nuovo), la finestra risponde in Interface.csv
         /// </summary>
         [Fact]

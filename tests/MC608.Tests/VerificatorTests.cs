@@ -79,6 +79,33 @@ namespace MC608.Tests
             }
             finally { sp.Close(); f.Dispose(); }
         }
+
+        [Fact]
+        public void ScatolaMutaFinestraRiabilitata()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "muta_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(cartella);
+            Process muta = ConvertitoreSimulato.CoppiaPty(Path.Combine(cartella, "ttyFV"), Path.Combine(cartella, "ttySB"));   // nessuno all'altro capo
+            bool abilitata = false;
+            try
+            {
+                Assert.Equal(new[] { "Timeout error" }, ThreadUI.Esegui(() =>
+                {
+                    FormVerificator f = new FormVerificator(false);
+                    SerialPort sp = (SerialPort)Campo(f, "serialPort_TestSensore");
+                    sp.PortName = Path.Combine(cartella, "ttyFV");
+                    sp.Open();
+                    try
+                    {
+                        f.GetType().GetMethod("StartTestSensor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+                        abilitata = f.Enabled;
+                    }
+                    finally { sp.Close(); f.Dispose(); }
+                }).ToArray());
+                Assert.True(abilitata);
+            }
+            finally { muta.Kill(); muta.WaitForExit(); }
+        }
     }
 
     public class SBprotocolTests
