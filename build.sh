@@ -20,7 +20,7 @@ case "${1:-}" in
         build
         rc=0
         # libwininet.so (stand-in di wininet.dll) sta accanto a MC608.exe
-        LD_LIBRARY_PATH=$ROOT/002_MC608/bin/Release LD_PRELOAD=$SHIM xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none -noshadow | tee /tmp/mc608-test.log || rc=$?
+        LD_LIBRARY_PATH=$ROOT/MC608/bin/Release LD_PRELOAD=$SHIM xvfb-run -a mono "$XUNIT" tests/MC608.Tests/bin/Release/MC608.Tests.dll -parallel none -noshadow | tee /tmp/mc608-test.log || rc=$?
         # riga finale "N passed, N failed" dal riepilogo di xunit
         sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/mc608-test.log |
             awk '{ printf "tests: %d passed, %d failed, %d skipped\n", $1-$2-$3-$4, $2+$3, $4 }'
@@ -29,7 +29,7 @@ case "${1:-}" in
     run)
         build
         source stubs/avvia.sh
-        cd 002_MC608/bin/Release
+        cd MC608/bin/Release
         # cartella dati della postazione di taratura (C:\Garvavan\Dati\ nel codice; Mono la cerca qui)
         mkdir -p "C:/Garvavan/Dati"
         if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono MC608.exe; else mono MC608.exe; fi

@@ -7,7 +7,7 @@
 SIM_EXE=$ROOT/stubs/MC608Simulatore/bin/Release/MC608Simulatore.exe
 SIM_DATI=$ROOT/stubs/MC608Simulatore/convertitore.txt
 SIM_DIR=$(mktemp -d)
-BIN=$ROOT/002_MC608/bin/Release
+BIN=$ROOT/MC608/bin/Release
 STANDIN_PID=""
 socat pty,raw,echo=0,link=/dev/ttyUSB0 pty,raw,echo=0,link=$SIM_DIR/modbus & STANDIN_PID="$STANDIN_PID $!"
 socat pty,raw,echo=0,link=$BIN/COM3 pty,raw,echo=0,link=$SIM_DIR/irda & STANDIN_PID="$STANDIN_PID $!"
