@@ -102,6 +102,8 @@ namespace MC608
             public byte Versione { get { return Parametri_EE_byte[indirizzo]; } set { Parametri_EE_byte[indirizzo] = value; } }
             public byte Revisione { get { return Parametri_EE_byte[indirizzo + 1]; } set { Parametri_EE_byte[indirizzo + 1] = value; } }
             public string Release_name { get { return Versione + "." + Revisione.ToString("00"); } }
+            /// <summary>Vero da versione.revisione in poi (una versione maggiore passa con qualunque revisione)</summary>
+            public bool Almeno(byte versione, byte revisione) { return Versione > versione || (Versione == versione && Revisione >= revisione); }
         }
         public static readonly Release Release_HW = new Release(1);
         public static readonly Release Release_FW = new Release(3);

@@ -168,7 +168,7 @@ namespace MC608
 
             // Firmware 3.8 or later, including any major version above 3, receives the Inserzione
             // write.
-            if (FlowMeter.Release_FW.Versione > 3 || (FlowMeter.Release_FW.Versione == 3 && FlowMeter.Release_FW.Revisione >= 8))
+            if (FlowMeter.Release_FW.Almeno(3, 8))
             {
                 toolStripStatusLabel_modbu_status.Text = Progressivo + " SET Inserzione ...";
                 toolStripStatusLabel_modbu_status.BackColor = Color.Yellow;

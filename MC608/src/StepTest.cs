@@ -845,7 +845,7 @@ namespace MC608
                     AppentTXT(" ");
                     richTextBox_step.Refresh();
 
-                    if (FlowMeter.Release_FW.Versione < 3 || (FlowMeter.Release_FW.Versione == 3 && FlowMeter.Release_FW.Revisione < 37))
+                    if (!FlowMeter.Release_FW.Almeno(3, 37))
                         MessageBox.Show("Attenzione per il test corretto Firmware da aggiornare a a 3.38 o superiore");
                     MC608_connessa = true;
                     step++;

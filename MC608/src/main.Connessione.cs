@@ -586,7 +586,7 @@ namespace MC608
                 ToolStripMenu_Apri_conf.Enabled = true;
 
                 //set clock enable secondo versione fw
-                if (FlowMeter.Release_FW.Versione > 3 || (FlowMeter.Release_FW.Versione == 3 && FlowMeter.Release_FW.Revisione >= 38))
+                if (FlowMeter.Release_FW.Almeno(3, 38))
                     bt_SyncClock.Enabled = true;
                 else
                     bt_SyncClock.Enabled = false;

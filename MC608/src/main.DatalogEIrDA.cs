@@ -1019,7 +1019,7 @@ namespace MC608
 
                     // Pressure and temperature columns are added only when the first row needs
                     // them. Rows added before that are left as DBNull and export as empty fields.
-                    if (FlowMeter.Release_FW.Versione > 3 || (FlowMeter.Release_FW.Versione == 3 && FlowMeter.Release_FW.Revisione > 8))
+                    if (FlowMeter.Release_FW.Almeno(3, 9))
                     {
                         switch (FlowMeter.DATALOGGER.U5x[(int)row])
                         {
