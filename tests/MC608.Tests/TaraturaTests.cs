@@ -43,7 +43,8 @@ namespace MC608.Tests
         }
 
         private static T C<T>(Form_Taratura f, string nome) { return (T)typeof(Form_Taratura).GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
-        private static void Esegui(Form_Taratura f, string metodo) { typeof(Form_Taratura).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, metodo.EndsWith("_Click") ? new object[] { null, EventArgs.Empty } : null); }
+        private static void Esegui(Form_Taratura f, string metodo) { typeof(Form_Taratura).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, metodo.EndsWith("_Click") || metodo.EndsWith("_Tick") ? new object[] { null, EventArgs.Empty } : null); }
+        private static void CaricaBDL(Form_Taratura f, string file) { typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(file)); Esegui(f, "Leggi_file_BDL"); }
 
         /// <summary>
         /// La finestra su un thread suo (ThreadUI); restituisce i messaggi che ha mostrato
@@ -76,8 +77,7 @@ namespace MC608.Tests
             string completo = BDL("COMM1.csv", true), vecchio = BDL("COMM2.csv", false), britannica = BDL("COMM4.csv", true, "BRITANNICA");
             List<string> messaggi = Finestra(f =>
             {
-                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(completo));
-                Esegui(f, "Leggi_file_BDL");
+                CaricaBDL(f, completo);
                 Assert.Equal("MAG 50", C<TextBox>(f, "tb_MOD_Sensore").Text);
                 Assert.Equal("MC608-001", C<Label>(f, "lb_matricola_CONV").Text);
                 Assert.True(C<CheckBox>(f, "checkBox_TuboVuoto").Checked);
@@ -89,14 +89,12 @@ namespace MC608.Tests
                 Assert.True(C<RadioButton>(f, "radioButton_Alimentata").Checked); // MC 608A e convertitore alimentato
 
                 // file senza la riga del cliente: valori di default, cliente in salmone
-                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(vecchio));
-                Esegui(f, "Leggi_file_BDL");
+                CaricaBDL(f, vecchio);
                 Assert.Equal(System.Drawing.Color.LightSalmon, C<TextBox>(f, "tb_cliente").BackColor);
                 Assert.Equal("1000", C<TextBox>(f, "tB_volume_imp_finale").Text);
 
                 // unità britanniche: galloni al minuto, impulsi in galloni dalla tabella britannica
-                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(britannica));
-                Esegui(f, "Leggi_file_BDL");
+                CaricaBDL(f, britannica);
                 Assert.Equal("gal /min gal 15", C<ComboBox>(f, "comboBox_VolumePortata").Text + " " + C<ComboBox>(f, "comboBox_TempoPortata").Text + " "
                     + C<ComboBox>(f, "cB_VolumeImpulsi").Text + " " + C<TextBox>(f, "tB_volume_imp_finale").Text);
             });
@@ -107,8 +105,7 @@ namespace MC608.Tests
             File.WriteAllText(senzaDN, File.ReadAllText(completo).Replace("PN16;50;4", "PN16;;4"));
             messaggi = Finestra(f =>
             {
-                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(senzaDN));
-                Esegui(f, "Leggi_file_BDL");
+                CaricaBDL(f, senzaDN);
                 Assert.Equal(System.Drawing.Color.LightSalmon, C<TextBox>(f, "tB_diametro").BackColor);
             });
             Assert.Equal(new[] { "Diametro Mancante !" }, messaggi.ToArray());
@@ -139,8 +136,7 @@ namespace MC608.Tests
             string commessa = BDL("COMM5.csv", true);
             List<string> messaggi = Finestra(f =>
             {
-                typeof(Form_Taratura).GetField("file_read", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, new StreamReader(commessa));
-                Esegui(f, "Leggi_file_BDL");
+                CaricaBDL(f, commessa);
                 C<TextBox>(f, "tb_KA_Scheda").Text = "1";
                 C<TextBox>(f, "txtB_VolImp").Text = "1";
                 C<TextBox>(f, "tB_FondoScala").Text = "70.65";
@@ -164,17 +160,17 @@ namespace MC608.Tests
             {
                 // la lettura periodica della finestra (registri input 26-45) porta portata e temperatura della scheda
                 MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus = MODBUS.Registri_CMD4.TempPcbScaled.Float_Modbus = -1;
-                typeof(Form_Taratura).GetMethod("timer_flow_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Esegui(f, "timer_flow_Tick");
                 Assert.Equal(new[] { 35f, 25f }, new[] { MODBUS.Registri_CMD4.MeasureScaled.Float_Modbus, MODBUS.Registri_CMD4.TempPcbScaled.Float_Modbus });
 
                 File.WriteAllText(tar, "COMM1.csv;M;START;1.0;500;2500000;0;20.5;22.0\n");
-                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Esegui(f, "timer_ck_file_Tar_Tick");
                 Assert.Contains("COMM1.csv;Garvavan;START;", File.ReadAllText(risposta));
                 Assert.Contains(";INIT_OK;", File.ReadAllText(risposta));
                 Assert.Equal("22.0", C<Label>(f, "lb_tempTarat").Text);              // temperatura dei sistemi dal file
 
                 File.WriteAllText(tar, "COMM1.csv;M;TEST;1.05;500;2500000;0;20.5;22.0\n");
-                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Esegui(f, "timer_ck_file_Tar_Tick");
                 Assert.Contains(";KA_MOD;", File.ReadAllText(risposta));
                 Assert.True(MODBUS.Read(3, 1164, 1165, 3));
                 Assert.Equal(1.05f, FlowMeter.Taratura.KA1_main, 3);
@@ -183,8 +179,8 @@ namespace MC608.Tests
                 C<TextBox>(f, "txtB_Operatore").Text = "Mario";
                 File.WriteAllText(Path.Combine(stazione, "MultiKA.csv"), "COMM1.csv;M\n1;0;1.10\n2;2.5;1.21\n");
                 File.WriteAllText(tar, "COMM1.csv;M;END;1.05;500;2500000;0;20.5;22.0\n");
-                typeof(Form_Taratura).GetMethod("timer_ck_file_Tar_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-                typeof(Form_Taratura).GetMethod("timer_read_MultiKA_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                Esegui(f, "timer_ck_file_Tar_Tick");
+                Esegui(f, "timer_read_MultiKA_Tick");
                 Assert.Contains(";OK;", File.ReadAllText(risposta));
             });
             Assert.Empty(messaggi);
