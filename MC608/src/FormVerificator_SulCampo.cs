@@ -38,6 +38,7 @@ namespace MC608
 
             ComandoMC608(MODBUS.Comandi.TEST_MODE, 0, 3, 1000);
             ComandoMC608(MODBUS.Comandi.CMD_ENTER_VERIFICATION, 0, 3, 1000);
+            bool inVerifica = true;
 
             // Results and LEDs are reset here, after entering verification, so a run that is
             // stopped by the firmware check or the CheckVerificatorON test leaves the previous
@@ -92,7 +93,11 @@ namespace MC608
                         ModoForm != StatoForm.ReportLineaGarvavanOK &&
                         ModoForm != StatoForm.InGarvavanMaNonTarato)
                         {
+                            // This return is before the try block, so the finally never runs:
+                            // the converter leaves verification and polling resumes here.
                             Notifica_Log("DENIED", true);
+                            ComandoMC608(MODBUS.Comandi.CMD_EXIT_VERIFICATION, 0, 3, 1000);
+                            MC608_poll = true;
                             frm_Messaggi.Hide();
                             this.Enabled = true;
                             this.Activate();
@@ -150,7 +155,7 @@ namespace MC608
                 Notifica_Log("OFS = " + RisultatiTest.Simulazione.Zero_read.ToString("#.000"), false);
 
                 // If the message form was closed, the test returns here, and the finally block
-                // still restores the DAC, test mode and the UI.
+                // still leaves verification and restores the DAC, test mode and the UI.
                 if (frm_Messaggi.ComandoChiusura)
                 {
                     return;
@@ -320,6 +325,7 @@ namespace MC608
 
                 // Exit verification form and waiting return to normal operation
                 ComandoMC608(MODBUS.Comandi.CMD_EXIT_VERIFICATION, 0, 3, 1000);
+                inVerifica = false;
 
                 //leave test mode
                 if (frm_Messaggi.ComandoChiusura)
@@ -392,14 +398,16 @@ namespace MC608
             }
             catch (Exception)
             {
-                // Rethrowing leaves error reporting to the caller. The finally block still puts
-                // the device back with TEST_MODE 0, sets the DAC to zero and turns polling back
-                // on.
+                // Rethrowing leaves error reporting to the caller. The finally block still takes
+                // the device out of verification, puts it back with TEST_MODE 0, sets the DAC to
+                // zero and turns polling back on.
                 throw;
             }
 
             finally
             {
+                if (inVerifica)
+                    ComandoMC608(MODBUS.Comandi.CMD_EXIT_VERIFICATION, 0, 3, 1000);
 
                 ComandoMC608(MODBUS.Comandi.TEST_MODE, 0, 3, 1000);
 
@@ -726,8 +734,6 @@ namespace MC608
                 }
 
                 modulaLedTests();              
-               
-                ComandoMC608(MODBUS.Comandi.DISABLE_SIMUL, 0, 3, 1000);
              }
             catch (System.Exception ex)
             {
@@ -737,8 +743,9 @@ namespace MC608
 
             finally
             {
-                // This runs on every exit path, so the label and device restore happen even after
-                // a command error or the offset failure.
+                // This runs on every exit path, so the simulation is switched off and the label and
+                // device restore happen even after a command error or the offset failure.
+                ComandoMC608(MODBUS.Comandi.DISABLE_SIMUL, 0, 3, 1000);
                 RisultatiTest.Res_AnalogOut();
 
                 EsitoLabel( lb_Test4_20mA,RisultatiTest.AnOut.Esito);

@@ -155,6 +155,19 @@ namespace MC608.Tests
         public BancoVerificatorTests(BancoSimulato b) { banco = b; }
 
         private static object Esegui(FormVerificator f, string metodo) { return f.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(f, null); }
+        private static object Campo(FormVerificator f, string nome) { return f.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+        private static void Modo(FormVerificator f, string modo) { f.GetType().GetField("ModoForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Enum.Parse(f.GetType().GetNestedType("StatoForm", BindingFlags.NonPublic | BindingFlags.Public), modo)); }
+
+        /// <summary>
+        /// La velocità che la lettura di fondo riporta dopo un test: 1.2 m/s è la misura vera del convertitore
+        /// simulato, 0 vuol dire che è ancora in simulazione o in verifica, -5 che la lettura non è ripartita
+        /// </summary>
+        private static float VelocitaLetta()
+        {
+            MODBUS.Registri_CMD4.Measure_m_s.Float_Modbus = -5;
+            for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            return MODBUS.Registri_CMD4.Measure_m_s.Float_Modbus;
+        }
 
         /// <summary>
         /// Prove 4-20 mA e simulazione di portata come le avviano i pulsanti, con la lettura di fondo del convertitore
@@ -168,7 +181,7 @@ namespace MC608.Tests
             MODBUS.Reset();
             FlowMeter.COM_connesso = banco.Convertitore.Porta;
             FlowMeter.Slave_ID = 1;
-            Assert.Empty(ThreadUI.Esegui(() =>
+            Assert.Equal(new[] { "DENIED" }, ThreadUI.Esegui(() =>
             {
                 FormVerificator f = new FormVerificator(true);
                 try
@@ -177,11 +190,29 @@ namespace MC608.Tests
                     Assert.True((bool)Esegui(f, "ConnettiVERIFICATOR"));
                     Esegui(f, "ConnettiMC608");
                     Assert.True(MODBUS.Read(3, 1000, 1111, 3));
-                    f.GetType().GetField("ModoForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Enum.Parse(f.GetType().GetNestedType("StatoForm", BindingFlags.NonPublic | BindingFlags.Public), "SulCampoNoRef"));
+                    Modo(f, "SulCampoNoRef");
+
+                    ParametriVerificator parametri = (ParametriVerificator)Campo(f, "Parametri");
+                    parametri.Para4_20mA.Offset_min = 1;                       // offset fuori dai limiti: il test si ferma
+                    Esegui(f, "StartTest_4_20mA");
+                    Assert.Equal(1.2f, VelocitaLetta(), 2);                     // e spegne la simulazione di portata
+                    parametri.Para4_20mA.Offset_min = -0.1f;
 
                     Esegui(f, "StartTest_4_20mA");
                     Assert.Equal(12f, RisultatiTest.AnOut.I_12mA_read, 2);
                     Assert.Equal(Esito.PASS_Verify, RisultatiTest.AnOut.Esito);
+
+                    Modo(f, "Consultazione");                                   // modo non ammesso: DENIED
+                    Esegui(f, "simulazione");
+                    Assert.Equal(1.2f, VelocitaLetta(), 2);
+                    Modo(f, "SulCampoNoRef");
+
+                    Button annulla = (Button)((Form)Campo(f, "frm_Messaggi")).Controls.Find("bt_Cancel", true)[0];
+                    System.Windows.Forms.Timer operatore = new System.Windows.Forms.Timer { Interval = 1000 };
+                    operatore.Tick += (s, e) => { operatore.Stop(); annulla.PerformClick(); };
+                    operatore.Start();
+                    Esegui(f, "simulazione");                                    // fermato dall'operatore durante lo zero
+                    Assert.Equal(1.2f, VelocitaLetta(), 2);
 
                     Esegui(f, "simulazione");
                     Assert.Equal(1f, RisultatiTest.Simulazione.LO_read, 2);       // il DAC del banco a 36000 punti
