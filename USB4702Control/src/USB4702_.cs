@@ -1288,9 +1288,10 @@ namespace USB4702Control
             BDaqDevice device = null;
             // Opens a separate handle only for the vendor configuration dialog, then closes it.
             // The connection type is read back afterwards because the dialog can change it.
-            BDaqDevice.Open("USB-4702,BID#" + ID_Device.ToString(), AccessMode.ModeWrite, out device);
-            device.ShowModalDialog(IntPtr.Zero, ID_Device);
-            device.Close();
+            // Without the board nothing is opened and nothing happens.
+            if (BDaqDevice.Open("USB-4702,BID#" + ID_Device.ToString(), AccessMode.ModeWrite, out device) != ErrorCode.Success) return;
+            try { device.ShowModalDialog(IntPtr.Zero, ID_Device); }
+            finally { device.Close(); }
             Read_CFG_ConnectionTypeOfChannels();
         } // Fine Metodo
         //=============================================================================
@@ -1535,7 +1536,7 @@ namespace USB4702Control
             catch (Exception)
             {
                 // Errors other than a missing drive propagate to the caller. bt_Save_Click shows
-                // its success message only when no exception is thrown.
+                // its success message only when no exception is thrown, and the error otherwise.
                 throw;
             }
         } // Fine Metodo
@@ -1695,8 +1696,12 @@ namespace USB4702Control
 
         private void bt_Save_Click(object sender, EventArgs e)
         {
-            SalvaImpostazioniSuPenDrive();
-            MessageBox.Show("Config Salvata Correttamente");
+            try
+            {
+                SalvaImpostazioniSuPenDrive();
+                MessageBox.Show("Config Salvata Correttamente");
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void bt_load_Click(object sender, EventArgs e)

@@ -1168,9 +1168,11 @@ namespace USB4702ControlLibrary
             BDaqDevice UsbDevice = null;
             // Opens the board by a fixed description, independent of the name passed to
             // OpenDevice. The channel type is reread afterwards, because the dialog can change it.
+            // If that board cannot be opened, nothing happens.
             ErrorCode err = BDaqDevice.Open("USB-4702,BID#0", AccessMode.ModeWrite, out UsbDevice);
-            UsbDevice.ShowModalDialog(IntPtr.Zero, 0);
-            UsbDevice.Close();
+            if (err != ErrorCode.Success) return;
+            try { UsbDevice.ShowModalDialog(IntPtr.Zero, 0); }
+            finally { UsbDevice.Close(); }
             Read_CFG_ConnectionTypeOfChannels();
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Automation.BDaq;
 using USB4702Control;
@@ -23,14 +25,16 @@ namespace MC608.Tests
         /// <summary>
         /// Il controllo vive su un thread suo (ThreadUI)
         /// </summary>
-        private void SuThreadUI(Action prova)
+        private List<string> SuThreadUI(Action prova)
         {
-            ThreadUI.Esegui(() =>
+            return ThreadUI.Esegui(() =>
             {
                 scheda = new USB4702_();
                 try { prova(); } finally { scheda.Close(); }
             });
         }
+
+        private static void Clic(object controllo, string pulsante) { controllo.GetType().GetMethod(pulsante + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controllo, new object[] { null, EventArgs.Empty }); }
 
         private void Apri()
         {
@@ -78,7 +82,7 @@ namespace MC608.Tests
         [Fact]
         public void ConfigurazioneSalvataERicaricata()
         {
-            SuThreadUI(() =>
+            List<string> messaggi = SuThreadUI(() =>
             {
                 Apri();
                 scheda.DirectoryName = Path.GetTempPath();
@@ -91,7 +95,11 @@ namespace MC608.Tests
                 Assert.Equal("Pressostato", scheda.IN3_name);
                 Assert.Equal("Portata", scheda.AN1_name);
                 File.Delete(scheda.PathXML());
+                scheda.DirectoryName = Path.Combine(Path.GetTempPath(), "manca_" + Path.GetRandomFileName());
+                Clic(scheda, "bt_Save");                                // cartella che non c'è: errore, non successo
             });
+            Assert.DoesNotContain("Config Salvata Correttamente", messaggi);
+            Assert.Contains(messaggi, m => m.Contains("manca_"));
         }
 
         [Fact]
@@ -102,6 +110,8 @@ namespace MC608.Tests
                 SchedaSimulata.Presente = false;
                 Assert.False(scheda.OpenDevice());
                 Assert.False(scheda.Connessa);
+                Clic(scheda, "bt_CFG_DAQ");                             // la configurazione della scheda non si apre
+                using (USB4702ControlLibrary.USB4702 libreria = new USB4702ControlLibrary.USB4702()) Clic(libreria, "bt_CFG_DAQ");
             });
         }
     }
