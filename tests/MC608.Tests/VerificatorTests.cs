@@ -43,7 +43,7 @@ namespace MC608.Tests
         private readonly ScatolaSimulata scatola;
         public VerificatorTests(ScatolaSimulata s) { scatola = s; }
 
-        private static object Campo(object o, string nome) { return o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+        internal static object Campo(object o, string nome) { return o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
 
         /// <summary>
         /// Test a secco come lo avvia il pulsante: comando di avvio, stato letto dal timer, risultati e limiti
@@ -155,7 +155,6 @@ namespace MC608.Tests
         public BancoVerificatorTests(BancoSimulato b) { banco = b; }
 
         private static object Esegui(FormVerificator f, string metodo) { return f.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(f, null); }
-        private static object Campo(FormVerificator f, string nome) { return f.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
         private static void Modo(FormVerificator f, string modo) { f.GetType().GetField("ModoForm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Enum.Parse(f.GetType().GetNestedType("StatoForm", BindingFlags.NonPublic | BindingFlags.Public), modo)); }
 
         /// <summary>
@@ -192,7 +191,7 @@ namespace MC608.Tests
                     Assert.True(MODBUS.Read(3, 1000, 1111, 3));
                     Modo(f, "SulCampoNoRef");
 
-                    ParametriVerificator parametri = (ParametriVerificator)Campo(f, "Parametri");
+                    ParametriVerificator parametri = (ParametriVerificator)VerificatorTests.Campo(f, "Parametri");
                     parametri.Para4_20mA.Offset_min = 1;                       // offset fuori dai limiti: il test si ferma
                     Esegui(f, "StartTest_4_20mA");
                     Assert.Equal(1.2f, VelocitaLetta(), 2);                     // e spegne la simulazione di portata
@@ -207,7 +206,7 @@ namespace MC608.Tests
                     Assert.Equal(1.2f, VelocitaLetta(), 2);
                     Modo(f, "SulCampoNoRef");
 
-                    Button annulla = (Button)((Form)Campo(f, "frm_Messaggi")).Controls.Find("bt_Cancel", true)[0];
+                    Button annulla = (Button)((Form)VerificatorTests.Campo(f, "frm_Messaggi")).Controls.Find("bt_Cancel", true)[0];
                     System.Windows.Forms.Timer operatore = new System.Windows.Forms.Timer { Interval = 1000 };
                     operatore.Tick += (s, e) => { operatore.Stop(); annulla.PerformClick(); };
                     operatore.Start();
@@ -222,7 +221,7 @@ namespace MC608.Tests
                 }
                 finally
                 {
-                    ((USB4702Control.USB4702_)f.GetType().GetField("usB4702_1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PollingEnable = false;
+                    ((USB4702Control.USB4702_)VerificatorTests.Campo(f, "usB4702_1")).PollingEnable = false;
                     for (int i = 0; i < 25; i++) { Application.DoEvents(); Thread.Sleep(20); }
                     f.Close(); f.Dispose();
                 }
